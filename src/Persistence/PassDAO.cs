@@ -1,0 +1,58 @@
+using System;
+using BelneRel.service;
+using BelneRel.common;
+using System.IO;
+
+namespace BelneRel.Persistence
+{
+    /*
+     * 访问pass.txt文件的数据访问层
+     */
+    class PassDAO
+    {
+
+        /// <summary>
+        /// 删除pass.txt文件
+        /// </summary>
+        public static int DeletePass(String passParth)
+        {
+            try
+            {
+                // Returns 1 only when a file was actually deleted; a missing file or a failure
+                // both return 0.
+                if (File.Exists(passParth) == false) {
+                    return 0;
+                }
+                File.Delete(passParth);
+                return 1;
+            }
+            catch (Exception ex)
+            {
+                DebugService ce = new DebugService();
+                ce.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
+                return 0;
+            }            
+        }
+
+        /// <summary>
+        /// 写入内容到pass.txt文件
+        /// </summary>
+        /// <param name="contents">contents 参数要写入文件的内容</param>
+        public static int WritePass(String passParth, String contents)
+        {
+            try
+            {
+                // Any existing file is overwritten; both success and failure return 0, so the
+                // result cannot signal an error.
+                File.WriteAllText(passParth, contents);
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                DebugService ce = new DebugService();
+                ce.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
+                return 0;
+            }
+        }
+    }
+}

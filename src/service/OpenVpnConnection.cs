@@ -1,0 +1,194 @@
+using System;
+using System.Text;
+using System.Net.Sockets;
+using System.Net;
+using System.Diagnostics;
+using System.IO;
+using System.Data;
+
+namespace BelneRel.service
+{
+    class OpenVpnConnection
+    {
+        /// <summary>
+        /// The lock is static, so Connect, Send and Close are serialized across all instances, but
+        /// Recieve and WaitAndSendPin read without it.
+        /// </summary>
+        private static object lockConnectObj = new object();
+        private TcpClient tcpClient;
+
+        public TcpClient TcpClient { get { return this.tcpClient; } }
+
+        public int Connect(String ip, int port)
+        {
+            lock (lockConnectObj) {
+                // Each call replaces the client without closing the previous one.
+                tcpClient = new TcpClient();
+                tcpClient.Connect(System.Net.IPAddress.Parse(ip), port);
+
+                return 0;
+            }
+        }
+
+        public void WaitAndSendPin(String pin)
+        {
+
+            DebugService ce = new DebugService();
+            ce.WriteInfo("----------waitAndSendPin begin\r\n");
+
+            NetworkStream tcpStream = tcpClient.GetStream();
+            StreamReader sr = new StreamReader(tcpStream);
+
+            try
+            {
+                String readMsg = null;
+
+                // Reading stops at end of stream or at the first empty line, so a blank line from
+                // the management port ends the wait without sending the PIN.
+                while ((readMsg = sr.ReadLine()) != null && readMsg != "")
+                {
+                    ce.WriteInfo(readMsg + "\r\n");
+
+                    if (readMsg.StartsWith(">PASSWORD:Need "))
+                    {
+
+                        // The token name is the text between the first and last single quote, as
+                        // in ">PASSWORD:Need 'X' password" giving X.
+                        int pos1 = readMsg.IndexOf("'");
+                        int pos2 = readMsg.LastIndexOf("'");
+                        String tokenName = readMsg.Substring(pos1 + 1, pos2 - pos1 - 1);
+                        ce.WriteInfo("commandEPassTokenPassword send pin\r\n");
+
+                        commandEPassTokenPassword(tokenName, pin);
+
+                        break;
+                    }
+                }
+
+            }
+            catch (Exception exception)
+            {
+                ce.WriteExption(exception.StackTrace + "\r\n-----" + exception.Message + "\r\n\r\n");
+            }
+            ce.WriteInfo("----------waitAndSendPin end\r\n");
+        }
+
+        public void Close()
+        {
+            lock (lockConnectObj)
+            {
+                if (tcpClient != null && tcpClient.Connected)
+                {
+                    tcpClient.Close();
+                }
+            }
+        }
+
+        public int Send(String SendInfo)
+        {
+            lock (lockConnectObj)
+            {
+                try
+                {
+                    if (tcpClient.Connected)
+                    {
+
+                        DebugService ce = new DebugService();
+                        // Password commands are masked in the log so PINs and passwords are not
+                        // written to disk.
+                        ce.WriteInfo("[CMD]" + (SendInfo.StartsWith("password ") ? "password ***\n" : SendInfo) + "\r\n");
+                        NetworkStream stream = tcpClient.GetStream();
+                        byte[] outPut = System.Text.Encoding.UTF8.GetBytes(SendInfo.ToCharArray());
+                        stream.Write(outPut, 0, outPut.Length);
+                    }
+                }
+                catch (Exception exception)
+                {
+                    DebugService ce = new DebugService();
+                    ce.WriteExption(exception.StackTrace + "\r\n-----" + exception.Message + "\r\n\r\n");
+                    return -1;
+                }
+
+                return 0;
+            }        
+        }
+
+        public String Recieve()
+        {
+            try
+            {
+                String messageBack = "";
+
+                if (tcpClient.Connected)
+                {
+                    NetworkStream stream = tcpClient.GetStream();
+                    if (stream.CanRead)
+                    {
+                        // A single Read returns whatever has arrived, which may be part of a
+                        // message or several messages.
+                        byte[] myReadBuffer = new byte[tcpClient.ReceiveBufferSize];
+
+                        int numberOfBytesRead = stream.Read(myReadBuffer, 0, tcpClient.ReceiveBufferSize);
+
+                        // The whole buffer is decoded and trailing zeros trimmed, rather than
+                        // using numberOfBytesRead.
+                        String msgStr = System.Text.Encoding.UTF8.GetString(myReadBuffer);
+
+                        messageBack = msgStr.TrimEnd('\0');
+                    }
+                }
+                else
+                {
+                    return null;
+                }
+
+                return messageBack;
+            }
+            catch (Exception exception)
+            {
+                DebugService ce = new DebugService();
+                ce.WriteExption(exception.StackTrace + "\r\n-----" + exception.Message + "\r\n\r\n");
+                return "";
+            }
+            
+        }
+
+        public void commandEPassTokenPassword(String tokenName, String pin)
+        {
+            // Values are placed inside single quotes unescaped, so a quote in the token name or
+            // PIN breaks the command.
+            String password = "password '" + tokenName + "' '" + pin + "'\n";
+            Send(password);
+        }
+        public void commandAuthUserName(String UserName)
+        {
+            String login = "username 'Auth' '" + UserName + "'\n";
+            Send(login);
+        }
+        public void commandAuthPassword(String Password)
+        {
+            String login = "password 'Auth' '" + Password + "'\n";
+            Send(login);
+        }
+
+        public void commandSetStateOn()
+        {
+            // The hold is released before state notifications are switched on, so the process
+            // continues from its held start.
+            Send("hold release\n");
+            Send("state on\n");
+        }
+
+        public void commandGetByteCount()
+        {
+            String cmdByteCount = "status\n";
+            Send(cmdByteCount);
+        }
+
+        public void commandGetNet()
+        {
+            String state = "net\n";
+            Send(state);
+        }
+    }
+}
