@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using BelneRel.service;
-using BelneRel.service.serviceImpl;
 
 namespace BelneRel
 {

@@ -146,9 +146,8 @@ namespace BelneRel
                 // working directory. This keeps the lookup the same however the process was
                 // started.
                 string certPath = Assembly.GetExecutingAssembly().Location;
-                // LastIndexOf('\\') strips the file name. It relies on the location using
-                // backslashes; with none, Substring is given -1 and throws.
-                string soundPath = certPath.Substring(0, certPath.LastIndexOf('\\'));
+                // Cutting at the last directory separator strips the file name.
+                string soundPath = certPath.Substring(0, certPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 soundPath += "\\ImportantFiles\\openvpn\\ca.crt";
 
                 X509Certificate2 x509 = new X509Certificate2(soundPath);

@@ -248,7 +248,7 @@ namespace BelneRel
             this.LbAbout.AutoSize = true;
             this.LbAbout.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
             this.LbAbout.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.LbAbout.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
+            this.LbAbout.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
             this.LbAbout.Location = new System.Drawing.Point(0, -2);
             this.LbAbout.Name = "LbAbout";
             this.LbAbout.Padding = new System.Windows.Forms.Padding(14, 6, 14, 7);
@@ -1416,6 +1416,9 @@ namespace BelneRel
         private System.Windows.Forms.Label AboutLengthFour;
         private System.Windows.Forms.Label AboutLengthThree;
         private System.Windows.Forms.NotifyIcon BelneRel;
+        private System.Windows.Forms.Panel title;
+        private System.Windows.Forms.PictureBox PbClose;
+        private System.Windows.Forms.PictureBox Pbmin;
         private System.Windows.Forms.ContextMenuStrip ContenMenu;
         private System.Windows.Forms.ToolStripMenuItem Show;
         private System.Windows.Forms.ToolStripMenuItem Close;

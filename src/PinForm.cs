@@ -138,7 +138,7 @@ namespace BelneRel
         private string getExeDir()
         {
             string s = this.GetType().Assembly.Location;
-            string dir = s.Substring(0, s.LastIndexOf('\\'));
+            string dir = s.Substring(0, s.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             return dir;
         }
 

@@ -37,8 +37,7 @@ namespace BelneRel.service
             try
             {
                 string myExePath = Assembly.GetExecutingAssembly().Location;
-                string CurrentDisk = myExePath.Substring(0, myExePath.IndexOf(':'));
-                string exeDir = myExePath.Substring(0, myExePath.LastIndexOf('\\'));
+                string exeDir = myExePath.Substring(0, myExePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 String strCAPath = exeDir + "\\ImportantFiles\\openvpn\\ca.crt";
                 String strOVPNPath = exeDir + "\\ImportantFiles\\openvpn\\client.ovpn";
                 sht.Url = url;
@@ -59,6 +58,7 @@ namespace BelneRel.service
                 }
                 else
                 {
+                    errinfo = OtpRes.message;
                     return OtpRes.code;
                 }
             }
@@ -73,8 +73,7 @@ namespace BelneRel.service
         private string FixOVPN(string tempInfo)
         {
             string myExePath = Assembly.GetExecutingAssembly().Location;
-            string CurrentDisk = myExePath.Substring(0, myExePath.IndexOf(':'));
-            string exeDir = myExePath.Substring(0, myExePath.LastIndexOf('\\'));
+            string exeDir = myExePath.Substring(0, myExePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
             string strPassPath = exeDir + "\\ImportantFiles\\openvpn\\pass.txt";
             string strCAPath = exeDir + "\\ImportantFiles\\openvpn\\ca.crt";
@@ -187,7 +186,7 @@ namespace BelneRel.service
         private String getExeDir()
         {
             string myExePath = Assembly.GetExecutingAssembly().Location;
-            string exeDir = myExePath.Substring(0, myExePath.LastIndexOf('\\'));
+            string exeDir = myExePath.Substring(0, myExePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             return exeDir;
         }
 

@@ -13,7 +13,7 @@ namespace BelneRel.service
         public DebugService()
         {
             string myExePath = Assembly.GetExecutingAssembly().Location;
-            debugPath = myExePath.Substring(0, myExePath.LastIndexOf('\\'));
+            debugPath = myExePath.Substring(0, myExePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             debugPath = debugPath + "\\ImportantFiles\\debug.log";
         }
 

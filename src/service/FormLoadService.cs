@@ -9,9 +9,9 @@ namespace BelneRel.service {
         /// </summary>
         public String GetLangues() {
             String FilePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            // Cutting at the last backslash drops the file name and leaves the assembly's folder,
+            // Cutting at the last directory separator drops the file name and leaves the assembly's folder,
             // where Languages.txt must sit.
-            FilePath = FilePath.Substring(0, FilePath.LastIndexOf('\\'));
+            FilePath = FilePath.Substring(0, FilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             FilePath += "\\Languages.txt";
             GetLanguesDAO getLanguesDAO = new GetLanguesDAO();
             string langues = getLanguesDAO.GetLanguesInfo(FilePath);

@@ -75,8 +75,7 @@ namespace BelneRel.service
             try
             {
                 string localDir = System.Reflection.Assembly.GetExecutingAssembly().Location;
-                string systemDisk = localDir.Substring(0, localDir.IndexOf(':'));//项目运行所在磁盘
-                string myDir = localDir.Substring(0, localDir.LastIndexOf('\\'));//项目运行所在文件夹
+                string myDir = localDir.Substring(0, localDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));//项目运行所在文件夹
                 string configurationFilePath = myDir + "\\ImportantFiles\\openvpn\\client.ovpn";
                 string tmpDir = ".";//openvpnClient的临时文件存放路径
                 // The management interface listens on ip:port from settings, and

@@ -14,8 +14,7 @@ namespace BelneRel.service {
             // Built from the executing assembly's folder, not the current directory:
             // C:\App\BelneRel.exe gives C:\App\ImportantFiles\openvpn\pass.txt.
             String CurrentPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            String driver = CurrentPath.Substring(0, CurrentPath.IndexOf(':'));
-            String parentPath = CurrentPath.Substring(0, CurrentPath.LastIndexOf('\\'));
+            String parentPath = CurrentPath.Substring(0, CurrentPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             passPath = parentPath + "\\ImportantFiles\\openvpn\\pass.txt";
         }
 

@@ -85,7 +85,7 @@ namespace BelneRel.service
         private String getExeDir()
         {
             string curPath = Assembly.GetExecutingAssembly().Location;
-            string exeDir = curPath.Substring(0, curPath.LastIndexOf('\\'));
+            string exeDir = curPath.Substring(0, curPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             return exeDir;
         }
 
