@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 
 namespace BelneRel.common
 {
@@ -8,12 +9,13 @@ namespace BelneRel.common
         /// <summary>
         /// Starts fileName with arguments and its standard output redirected, and returns the
         /// process. The quotes a Windows command line puts round the path are taken off, since
-        /// Process.Start under Mono refuses a quoted file name.
+        /// Process.Start under Mono refuses a quoted file name, and its backslashes become the
+        /// platform's directory separator.
         /// </summary>
         public static Process executeCmd(String fileName, String arguments)
         {
             Process process = new Process();
-            process.StartInfo.FileName = fileName.Trim().Trim('"');
+            process.StartInfo.FileName = fileName.Trim().Trim('"').Replace('\\', Path.DirectorySeparatorChar);
             process.StartInfo.Arguments = arguments;
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.RedirectStandardOutput = true;

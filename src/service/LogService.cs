@@ -5,7 +5,7 @@ using BelneRel.Persistence;
 namespace BelneRel.service {
     class LogService {
         //日志文件的相对路径
-        private String LogPath = "ImportantFiles\\openvpn\\openvpn.log";
+        private String LogPath = "ImportantFiles/openvpn/openvpn.log";
 
         /*
          * 调用LogDAO清空日志
