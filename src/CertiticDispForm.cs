@@ -174,24 +174,15 @@ namespace BelneRel
                     if (type.Equals("CN"))
                     {
                         //必写字段
-                        int post;
-                        // The length subtracts the key, the "=" and the opening quote, so only the
-                        // text between the quotes is kept. For CN="abc": "=" is at 2, the start is
-                        // 4, the last quote is at 7, and 7 - 4 = 3 gives "abc". This only works
-                        // for a two-letter key with a quoted value. An unquoted value makes the
-                        // length negative and throws.
-                        post = crName[i].LastIndexOf("\"") - 4;
-                        this.lbcomnavalue.Text = crName[i].Substring(crName[i].IndexOf("=") + 2, post);
+                        // The value is everything after "=", with the quotes that a value such as
+                        // CN="abc" carries taken off; CN=abc and CN="abc" both give abc.
+                        this.lbcomnavalue.Text = crName[i].Substring(crName[i].IndexOf("=") + 1).Trim('"');
 
                     }
                     else if (type.Equals("O"))
                     {
-                        int post;
-                        // The same quote stripping, but with 3 instead of 4 because "O" is one
-                        // letter. For O="abc": the start is 3, the last quote is at 6, and 6 - 3 =
-                        // 3 gives "abc".
-                        post = crName[i].LastIndexOf("\"") - 3;
-                        this.lborgnavalue.Text = crName[i].Substring(crName[i].IndexOf("=") + 2, post);
+                        // The same quote stripping as for CN.
+                        this.lborgnavalue.Text = crName[i].Substring(crName[i].IndexOf("=") + 1).Trim('"');
                     }
                     else if (type.Equals("C"))
                     {
@@ -205,8 +196,7 @@ namespace BelneRel
                 }
                 //获取颁发组件名称
                 certname = x509.Issuer.ToString();
-                // The Issuer is parsed with the same rules as the Subject above, so the same
-                // quoting assumptions apply.
+                // The Issuer is parsed with the same rules as the Subject above.
                 list[0] = ", ";//字符分割类
                 crName = certname.Split(list, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < crName.Length; i++)
@@ -215,16 +205,12 @@ namespace BelneRel
                     if (type.Equals("CN"))
                     {
                         //必写字段
-                        int post;
-                        post = crName[i].LastIndexOf("\"") - 4;  
-                        this.lbiscomnavalue.Text = crName[i].Substring(crName[i].IndexOf("=") + 2, post);
+                        this.lbiscomnavalue.Text = crName[i].Substring(crName[i].IndexOf("=") + 1).Trim('"');
 
                     }
                     else if (type.Equals("O"))
                     {
-                        int post;
-                        post = crName[i].LastIndexOf("\"") - 3;
-                        this.lbisorgnavalue.Text = crName[i].Substring(crName[i].IndexOf("=") + 2, post);
+                        this.lbisorgnavalue.Text = crName[i].Substring(crName[i].IndexOf("=") + 1).Trim('"');
                     }
                     else if (type.Equals("C"))
                     {
@@ -304,7 +290,6 @@ namespace BelneRel
             Region rg = new Region(objGra);
             pb.Region = rg;
             objGra.Dispose();
-            rg.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -305,7 +305,7 @@ namespace BelneRel
                         if (tab.Rows[i]["PKey"].ToString() == selecitem)
                         {
                             ServerEntity entity = serverService.GetServerById(int.Parse(tab.Rows[i]["PKey"].ToString()));
-                            cbxVpnNames.SelectedValue = entity.PKey;
+                            cbxVpnNames.SelectedValue = int.Parse(entity.PKey);
                             Control.CheckForIllegalCrossThreadCalls = false;
                             connectThread = new Thread(
                                 new ParameterizedThreadStart(connectedFunction), 1024);
@@ -333,7 +333,7 @@ namespace BelneRel
                 }
                 if (flag)
                 {
-                    cbxVpnNames.SelectedValue = selecitem;
+                    cbxVpnNames.SelectedValue = int.Parse(selecitem);
                 }                
                 //将存放在数据库中未删除的状态为连接置为断开
                 DataTable tab = serverService.getServers();
@@ -1553,7 +1553,7 @@ namespace BelneRel
                         try
                         {
                             int pkey = int.Parse(form.pk);
-                            this.cbxVpnNames.SelectedValue = form.pk;
+                            this.cbxVpnNames.SelectedValue = pkey;
                         }
                         catch (Exception ex)
                         {

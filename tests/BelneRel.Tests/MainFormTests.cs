@@ -1,22 +1,169 @@
+using System;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using BelneRel.common;
+using BelneRel.Entity;
+using BelneRel.Persistence;
+using BelneRel.service;
 using Xunit;
 
 namespace BelneRel.Tests
 {
+    /// <summary>
+    /// The main window's jobs, driven as a user drives them.
+    /// </summary>
     public class MainFormTests
     {
+        const string Profiles = "ImportantFiles/SystemConfig/connectionInfo.txt";
+        const string SettingsFile = "ImportantFiles/SystemConfig/settings.txt";
+
+        static MainForm Start()
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void AddProfile(string key, string name, string server, string user, string comment)
+        {
+            ServerEntity entity = new ServerEntity { PKey = key, VpnName = name, Server = server, UserName = user, Password = "pw", Comment = comment, State = "0" };
+            ServerService.GetInstance().Add(entity);
+        }
+
+        static Action<Form> Press(string button)
+        {
+            return form => Ui.Field<Button>(form, button).PerformClick();
+        }
+
         [Fact]
-        public void StartsWithTheTabsOfTheLanguageFile()
+        public void StartsWithTheTabsOfTheLanguageFileAndTheAboutTree()
         {
             Ui.Run(() =>
             {
-                ResourceCulture.SetCurrentCulture(new service.FormLoadService().GetLangues());
-                MainForm form = new MainForm();
-                form.Show();
-                Application.DoEvents();
+                Ui.Reset();
+                MainForm form = Start();
                 Assert.Equal(ResourceCulture.GetString("ConnectionTitle"), Ui.Field<Label>(form, "Connection").Text);
                 Assert.Equal("Connection", Ui.Field<Label>(form, "Connection").Text);
+                Ui.Call(form, "LbAbout_Click", null, EventArgs.Empty);
+                Assert.True(Ui.Field<Panel>(form, "PAbout").Visible);
+                Assert.StartsWith("Version: 1.0.0.0", Ui.Field<Label>(form, "AboutLengthTwo").Text);
+                TreeNode root = Ui.Field<TreeView>(form, "copyRightTree").Nodes[0];
+                Assert.Equal(5, root.Nodes.Count);
+                Assert.StartsWith("OpenVPN - ", root.Nodes[0].Text);
+                Assert.StartsWith("pkcs11-helper - ", root.Nodes[4].Text);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ChineseAndEnglishStringsDiffer()
+        {
+            Ui.Run(() =>
+            {
+                ResourceCulture.SetCurrentCulture("zh-CN");
+                string chinese = ResourceCulture.GetString("ConnectionTitle");
+                Assert.DoesNotContain("o", chinese);
+                Assert.DoesNotContain("s", ResourceCulture.GetString("messWaming"));
+                ResourceCulture.SetCurrentCulture("en-US");
+                Assert.NotEqual(chinese, ResourceCulture.GetString("ConnectionTitle"));
+                Assert.Contains("s", ResourceCulture.GetString("messWaming"));
+            });
+        }
+
+        [Fact]
+        public void SettingsTogglesChangeTheImageAndTheSavedFile()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Reset();
+                MainForm form = Start();
+                PictureBox connect = Ui.Field<PictureBox>(form, "pBoxSettingsConnect");
+                Image before = connect.BackgroundImage;
+                Ui.Click(form, "pBoxSettingsConnect_MouseClick");
+                Ui.Click(form, "PboxSettingsAutomatic_MouseClick");
+                Ui.Click(form, "PboxSettingsDebug_MouseClick");
+                Ui.Click(form, "PboxSettingsClose_MouseClick");
+                Assert.NotSame(before, connect.BackgroundImage);
+                SettingsEntity saved = new SettingsDAO().GetSettings(SettingsFile);
+                Assert.Equal(new[] { "1", "1", "1", "0" }, new[] { saved.ConnectOnLaunch, saved.AutomaticReconnect, saved.DebugLogging, saved.ToClose });
+                Ui.Click(form, "pBoxSettingsConnect_MouseClick");
+                Ui.Click(form, "PboxSettingsExit_MouseClick");
+                Ui.Reload();
+                Assert.False(SettingsService.GetInstance().IsConnectOnLaunch());
+                Assert.True(SettingsService.GetInstance().IsAutomaticReconnect());
+                Assert.True(SettingsService.GetInstance().IsToClose());
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ChosenProfileIsShownAndRememberedAcrossRestarts()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Reset();
+                AddProfile("1", "Office", "10.0.0.1", "alice", "first");
+                AddProfile("2", "Home", "vpn.home.test", "bob", "second one");
+                MainForm form = Start();
+                ComboBox box = Ui.Field<ComboBox>(form, "cbxVpnNames");
+                box.SelectedIndex = 1;
+                Assert.Equal("vpn.home.test", Ui.Field<TextBox>(form, "tbServerName").Text);
+                Assert.Equal("bob", Ui.Field<TextBox>(form, "tbUserName").Text);
+                Assert.Equal("secon...", Ui.Field<TextBox>(form, "tbcommentdisp").Text);
+                form.Dispose();
+                Ui.Reload();
+                Assert.Equal("2", SettingsService.GetInstance().GetSelectItem());
+                form = Start();
+                Assert.Equal(2, Ui.Field<ComboBox>(form, "cbxVpnNames").SelectedValue);
+                Assert.Equal("vpn.home.test", Ui.Field<TextBox>(form, "tbServerName").Text);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void AddButtonOpensTheAddDialogThenTheList()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Reset();
+                MainForm form = Start();
+                Ui.Answering(() => Ui.Click(form, "pbAddOrList_MouseClick"), dialog =>
+                {
+                    Assert.IsType<AddOrEditServerForm>(dialog);
+                    Ui.Field<TextBox>(dialog, "tbVpnName").Text = "Office";
+                    Ui.Field<TextBox>(dialog, "tbServer").Text = "127.0.0.1";
+                    Ui.Field<TextBox>(dialog, "tbComment").Text = "desk";
+                    Ui.Field<Button>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Contains("1\tOffice\t127.0.0.1\t\t\tdesk\t0", File.ReadAllText(Profiles));
+                Assert.Equal("127.0.0.1", Ui.Field<TextBox>(form, "tbServerName").Text);
+                AddProfile("2", "Home", "vpn.home.test", "bob", "");
+                AddProfile("3", "Lab", "lab.test", "carol", "");
+                Ui.Answering(() => Ui.Click(form, "pbAddOrList_MouseClick"),
+                    list =>
+                    {
+                        ListView rows = Ui.Field<ListView>(list, "lvServers");
+                        Assert.Equal(3, rows.Items.Count);
+                        Assert.Equal("VPN Name", rows.Columns[0].Text);
+                        rows.Items[1].Selected = true;
+                        Ui.Field<Button>(list, "btnEdit").PerformClick();
+                        rows.Items[0].Selected = true;
+                        Ui.Field<Button>(list, "btnDelete").PerformClick();
+                        rows.Items[1].Selected = true;
+                        Ui.Field<Button>(list, "btnOK").PerformClick();
+                    },
+                    edit =>
+                    {
+                        Ui.Field<TextBox>(edit, "tbComment").Text = "edited";
+                        Ui.Field<Button>(edit, "btnOK").PerformClick();
+                    },
+                    Press("btok"));
+                string saved = File.ReadAllText(Profiles);
+                Assert.DoesNotContain("Office", saved);
+                Assert.Contains("2\tHome\tvpn.home.test\tbob\tpw\tedited\t0", saved);
+                Assert.Equal(3, Ui.Field<ComboBox>(form, "cbxVpnNames").SelectedValue);
                 form.Dispose();
             });
         }
