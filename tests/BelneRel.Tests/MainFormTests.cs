@@ -32,6 +32,19 @@ namespace BelneRel.Tests
             ServerService.GetInstance().Add(entity);
         }
 
+        /// <summary>
+        /// The first control below root, depth first, that matches.
+        /// </summary>
+        static Control Find(Control root, Func<Control, bool> match)
+        {
+            foreach (Control child in root.Controls)
+            {
+                Control found = match(child) ? child : Find(child, match);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
         static Action<Form> Press(string button)
         {
             return form => Ui.Field<Button>(form, button).PerformClick();
@@ -164,6 +177,74 @@ namespace BelneRel.Tests
                 Assert.DoesNotContain("Office", saved);
                 Assert.Contains("2\tHome\tvpn.home.test\tbob\tpw\tedited\t0", saved);
                 Assert.Equal(3, Ui.Field<ComboBox>(form, "cbxVpnNames").SelectedValue);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void LogTabListsSavesClearsAndRollsOver()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Reset();
+                SettingsService.GetInstance().SetDebugLogging("1");
+                LogService log = new LogService();
+                log.SetLogEmpty();
+                log.WriteLine("first line");
+                log.WriteLine("second line");
+                MainForm form = Start();
+                Ui.Call(form, "LbLog_Click", null, EventArgs.Empty);
+                ListBox box = Ui.Field<ListBox>(form, "LBoxLog");
+                Assert.Equal("second line", ((string)box.Items[1]).Trim());
+                string saved = Path.GetFullPath("saved-log.txt");
+                File.Delete(saved);
+                Ui.Answering(() => Ui.Click(form, "SaveLog_MouseClick"), dialog =>
+                {
+                    Find(dialog, c => c is ComboBox && !c.Text.Contains("(*")).Text = saved;
+                    ((Button)Find(dialog, c => c is Button && c.Text == "Save")).PerformClick();
+                });
+                Assert.Equal("first line\r\nsecond line\r\n", File.ReadAllText(saved));
+                Ui.Answering(() => Ui.Click(form, "DeleteLog_MouseClick"), Press("btok"));
+                Assert.Equal("", ((string)box.Items[0]));
+                Assert.Equal("", log.GetLogInfo());
+
+                for (int i = 1; i <= 1001; i++) log.WriteLine("line " + i);
+                Assert.True(File.Exists("ImportantFiles/openvpn/openvpn.log.bak"));
+                Ui.Call(form, "LbLog_Click", null, EventArgs.Empty);
+                Assert.Equal("line 2", ((string)box.Items[0]).Trim());
+                Assert.Equal("line 1001", ((string)box.Items[999]).Trim());
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void CloseAsksThenExitsOrHidesToTheTray()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Reset();
+                AddProfile("1", "Office", "127.0.0.1", "alice", "");
+                File.WriteAllText("ImportantFiles/openvpn/ca.crt", "crt");
+                File.WriteAllText("ImportantFiles/openvpn/pass.txt", "alice\r\nsecret\r\n");
+                MainForm form = Start();
+                string asked = null;
+                Ui.Answering(() => Ui.Click(form, "PbClose_MouseClick"), message =>
+                {
+                    asked = Ui.Field<Label>(message, "lbmessage").Text;
+                    Ui.Field<Button>(message, "btok").PerformClick();
+                });
+                Assert.Equal(ResourceCulture.GetString("messisSureExit"), asked);
+                Assert.True(form.IsDisposed);
+                Assert.False(File.Exists("ImportantFiles/openvpn/ca.crt"));
+                Assert.False(File.Exists("ImportantFiles/openvpn/pass.txt"));
+
+                SettingsService.GetInstance().SetToClose("0");
+                form = Start();
+                Ui.Click(form, "PbClose_MouseClick");
+                Assert.False(form.Visible);
+                Ui.Field<ContextMenuStrip>(form, "ContenMenu").Items[0].PerformClick();
+                Assert.True(form.Visible);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
                 form.Dispose();
             });
         }
