@@ -4,7 +4,7 @@
 // password in login_data against users.txt and answers with client.ovpn, its CA certificate and
 // two resources, or {"code":2,"message":"Authentication failed."}. It also accepts the tunnel's
 // TCP connections on the port of client.ovpn's "remote" line and echoes what it receives.
-// Its CA and server certificate are made by make-certs.sh on first start.
+// Its CA and server certificate are made by make-certs.sh on first start; each start trusts the CA.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -28,10 +28,7 @@ namespace GatewayStub
         static void Main(string[] args)
         {
             int httpsPort = args.Length > 0 ? int.Parse(args[0]) : 10442;
-            if (!File.Exists(Path.Combine(dir, "server.p12")))
-            {
-                System.Diagnostics.Process.Start("bash", "\"" + Path.Combine(dir, "make-certs.sh") + "\" \"" + dir + "\"").WaitForExit();
-            }
+            System.Diagnostics.Process.Start("bash", "\"" + Path.Combine(dir, "make-certs.sh") + "\" \"" + dir + "\"").WaitForExit();
             certificate = new X509Certificate2(Path.Combine(dir, "server.p12"), "");
             int tunnelPort = 1194;
             foreach (string line in File.ReadAllLines(Path.Combine(dir, "client.ovpn")))

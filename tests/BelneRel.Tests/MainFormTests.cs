@@ -248,5 +248,34 @@ namespace BelneRel.Tests
                 form.Dispose();
             });
         }
+
+        [Fact]
+        public void ConnectButtonStopsAtTheMissingTapAdapter()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Reset();
+                AddProfile("1", "Office", "127.0.0.1", "test", "");
+                MainForm form = Start();
+                string said = null;
+                Ui.Answering(() =>
+                {
+                    Ui.Click(form, "PbvpnConnect_MouseClick");
+                    System.Threading.Thread connect = Ui.Field<System.Threading.Thread>(form, "connectThread");
+                    for (int i = 0; i < 200 && connect.IsAlive; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                }, message =>
+                {
+                    said = Ui.Field<Label>(message, "lbmessage").Text;
+                    Ui.Field<Button>(message, "btok").PerformClick();
+                });
+                Assert.Equal(ResourceCulture.GetString("messNetNotConnected"), said);
+                Assert.Equal(ResourceCulture.GetString("tbStateUnconnected"), Ui.Field<TextBox>(form, "tbState").Text);
+                form.Dispose();
+            });
+        }
     }
 }
