@@ -36,13 +36,22 @@ namespace GatewayStub
                 string[] parts = line.Split(' ');
                 if (parts[0] == "remote" && parts.Length > 2) tunnelPort = int.Parse(parts[2]);
             }
-            TcpListener tunnel = new TcpListener(IPAddress.Loopback, tunnelPort);
-            tunnel.Start();
+            TcpListener tunnel = Listen(tunnelPort);
             new Thread(() => Accept(tunnel, Echo)) { IsBackground = true }.Start();
-            TcpListener https = new TcpListener(IPAddress.Loopback, httpsPort);
-            https.Start();
+            TcpListener https = Listen(httpsPort);
             Console.WriteLine("gateway: HTTPS on 127.0.0.1:" + httpsPort + ", tunnel on 127.0.0.1:" + tunnelPort);
             Accept(https, Serve);
+        }
+
+        /// <summary>
+        /// Listens on 127.0.0.1:port, also while connections of an earlier run are in TIME_WAIT.
+        /// </summary>
+        static TcpListener Listen(int port)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            listener.Start();
+            return listener;
         }
 
         static void Accept(TcpListener listener, Action<TcpClient> handle)

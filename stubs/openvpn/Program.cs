@@ -57,6 +57,7 @@ namespace OpenVpnStub
                 config[parts[0]].Add(parts);
             }
             TcpListener listener = new TcpListener(IPAddress.Parse(args[m + 1]), int.Parse(args[m + 2]));
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             Log("MANAGEMENT: TCP Socket listening on [AF_INET]" + listener.LocalEndpoint);
             TcpClient client = listener.AcceptTcpClient();
