@@ -2431,7 +2431,7 @@ namespace BelneRel
                 debug.WriteInfo("==========start connectedFunction reConnectFlag=[" + reConnectFlag.ToString() + "]\r\n");
                 System.Diagnostics.ProcessThreadCollection collection = System.Diagnostics.Process.GetCurrentProcess().Threads;
                 debug.WriteInfo("==========" + collection.Count.ToString() + "\r\n");
-                // Mono lists the process's threads as null entries, which are skipped.
+                // Mono lists the process's threads as null entries; the listing stops at the first one.
                 for (int i = 0; i < collection.Count && collection[i] != null; i++)
                 {
                     debug.WriteInfo(collection[i].Id.ToString() + "--" + collection[i].StartTime.ToString() + "--" + collection[i].ThreadState.ToString() + "\r\n");
