@@ -1,20 +1,16 @@
 using System;
-using System.IO;
 
 namespace BelneRel.Persistence
 {
     /// <summary>
-    /// Returns the language file's whole text, or null when the file does not exist.
+    /// Returns the language file's whole text, or null when the file does not exist; reading a
+    /// whole file is what VersionInfoDAO already does.
     /// </summary>
     class GetLanguesDAO
     {
         public String GetLanguesInfo(String path)
         {
-            if (!File.Exists(path))
-            {
-                return null;
-            }
-            return File.ReadAllText(path);
+            return new VersionInfoDAO().getversionInfo(path);
         }
     }
 }
