@@ -242,6 +242,7 @@ namespace BelneRel.Tests
                 form = Start();
                 Ui.Click(form, "PbClose_MouseClick");
                 Assert.False(form.Visible);
+                Assert.NotNull(Ui.Field<NotifyIcon>(form, "BelneRel").Icon);
                 Ui.Field<ContextMenuStrip>(form, "ContenMenu").Items[0].PerformClick();
                 Assert.True(form.Visible);
                 Assert.Equal(FormWindowState.Normal, form.WindowState);
