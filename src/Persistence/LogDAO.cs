@@ -65,9 +65,8 @@ namespace BelneRel.Persistence
 						{
 							int lineNum = File.ReadAllLines(logFilePath).Length;
 							// When the line count reaches 1000, the file is copied to .bak and a
-							// new file is started, which only triggers if a write lands exactly on
-							// 1000 lines.
-							if (lineNum == maxLen)
+							// new file is started.
+							if (lineNum >= maxLen)
 							{
 								File.Copy(logFilePath, logFilePath + ".bak",true);
 								fs = new FileStream(logFilePath, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
@@ -120,7 +119,7 @@ namespace BelneRel.Persistence
                     {
                         string[] rows = File.ReadAllLines(logFilePath + ".bak");
                         int num = rows.Length;
-                        if (num == maxLen)
+                        if (num >= maxLen)
                         {
                             // For example, with 300 current lines, lines 300 to 999 of .bak come
                             // first, so the total stays near 1000.

@@ -42,8 +42,7 @@ namespace BelneRel.Persistence
         {
             try
             {
-                // Any existing file is overwritten; both success and failure return 0, so the
-                // result cannot signal an error.
+                // Any existing file is overwritten; 0 on success, -1 on failure.
                 File.WriteAllText(passParth, contents);
                 return 0;
             }
@@ -51,7 +50,7 @@ namespace BelneRel.Persistence
             {
                 DebugService ce = new DebugService();
                 ce.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
-                return 0;
+                return -1;
             }
         }
     }

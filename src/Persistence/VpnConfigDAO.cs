@@ -9,12 +9,12 @@ namespace BelneRel.Persistence
         {
             if (!File.Exists("ImportantFiles\\openvpn\\client.ovpn"))
             {
-                return 1;
+                return 0;
             }
             else
             {
                 StreamWriter strmWriter = new StreamWriter("ImportantFiles\\openvpn\\client.ovpn");
-                strmWriter.WriteLine(Content);
+                strmWriter.Write(Content);
                 strmWriter.Dispose();
                 strmWriter.Close();
                 return 1;

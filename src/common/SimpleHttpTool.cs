@@ -39,7 +39,7 @@ namespace BelneRel.common
             bool resuit = true;
             try
             {
-                tWebRequest.GetResponse();
+                tWebRequest.GetResponse().Close();
             }
             catch (Exception ex)
             {
@@ -89,6 +89,7 @@ namespace BelneRel.common
             catch (WebException webEx)
             {
                 response = webEx.Response as HttpWebResponse;
+                if (response == null) throw;
             }
             string encoding = response.ContentEncoding;
             if (encoding == null || encoding.Length < 1)

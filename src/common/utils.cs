@@ -7,10 +7,10 @@ namespace BelneRel.common
     class utils
     {
         /// <summary>
-        /// Starts fileName with arguments and its standard output redirected, and returns the
-        /// process. The quotes a Windows command line puts round the path are taken off, since
-        /// Process.Start under Mono refuses a quoted file name, and its backslashes become the
-        /// platform's directory separator.
+        /// Starts fileName with arguments and its standard output redirected and read as UTF-8,
+        /// and returns the process. The quotes a Windows command line puts round the path are
+        /// taken off, since Process.Start under Mono refuses a quoted file name, and its
+        /// backslashes become the platform's directory separator.
         /// </summary>
         public static Process executeCmd(String fileName, String arguments)
         {
@@ -19,6 +19,7 @@ namespace BelneRel.common
             process.StartInfo.Arguments = arguments;
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.RedirectStandardOutput = true;
+            process.StartInfo.StandardOutputEncoding = System.Text.Encoding.UTF8;
             process.StartInfo.CreateNoWindow = true;
             process.Start();
             return process;

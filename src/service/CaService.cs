@@ -83,7 +83,8 @@ namespace BelneRel.service
 
             foreach (String line in ovpnLines)
             {
-                if (!line.StartsWith("ca") && !line.StartsWith("auth-user-pass") && !line.StartsWith("cert") && !line.StartsWith("key") && !IsExecutionDirective(line))
+                String name = line.Trim().Split(new char[] { ' ', '\t' }, 2)[0];
+                if (name != "ca" && name != "auth-user-pass" && name != "cert" && name != "key" && !IsExecutionDirective(line))
                 {
                     ovpnContent.AppendLine(line);
                 }
@@ -116,6 +117,7 @@ namespace BelneRel.service
             {
                 string exePath = String.Format("\"{0}\\ImportantFiles\\openvpn\\openvpn.exe\"  --show-pkcs11-ids C:\\Windows\\System32\\et199csp11.dll", getExeDir());
                 String exeResult = utils.executeAndGetOutput(exePath);
+                if (!exeResult.Contains("Serialized id:  ")) return "";
                 int startIndex = exeResult.IndexOf("Serialized id:  ") + "Serialized id:  ".Length;
                 int endIndex = exeResult.IndexOf("\n", startIndex);
                 String pkcs11id = exeResult.Substring(startIndex, (endIndex - startIndex)).Trim();

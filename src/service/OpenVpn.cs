@@ -94,9 +94,6 @@ namespace BelneRel.service
                 // shallow.
                 Thread logthread = new Thread(logService.WriteStream,1024);
                 logthread.CurrentCulture = Thread.CurrentThread.CurrentCulture;
-                // This is set after the process has started, so it cannot change the encoding of
-                // the stream already opened.
-                cmd.StartInfo.StandardOutputEncoding = System.Text.Encoding.UTF8;
                 logthread.Start(cmd.StandardOutput);
                 //创建manage connection，使用管理端口传输控制命令
 
@@ -263,7 +260,7 @@ namespace BelneRel.service
                     r += r1;
                 }
                 // Returns -1 when the full table never arrives, even if part of it was read.
-                if (failTimes == tryTimes)
+                if (!r.Contains("SYSTEM ROUTING TABLE") || !r.Contains("END"))
                 {
                     return -1;
                 }

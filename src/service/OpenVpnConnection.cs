@@ -22,7 +22,8 @@ namespace BelneRel.service
         public int Connect(String ip, int port)
         {
             lock (lockConnectObj) {
-                // Each call replaces the client without closing the previous one.
+                // Each call closes the previous client before it replaces it.
+                if (tcpClient != null) tcpClient.Close();
                 tcpClient = new TcpClient();
                 tcpClient.Connect(System.Net.IPAddress.Parse(ip), port);
 
@@ -153,21 +154,29 @@ namespace BelneRel.service
             
         }
 
+        /// <summary>
+        /// Puts a value in double quotes as the management interface reads them, with its
+        /// backslashes and double quotes escaped; a line break, which would end the command, is
+        /// left out.
+        /// </summary>
+        private static String Quote(String value)
+        {
+            return "\"" + value.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "").Replace("\n", "") + "\"";
+        }
+
         public void commandEPassTokenPassword(String tokenName, String pin)
         {
-            // Values are placed inside single quotes unescaped, so a quote in the token name or
-            // PIN breaks the command.
-            String password = "password '" + tokenName + "' '" + pin + "'\n";
+            String password = "password " + Quote(tokenName) + " " + Quote(pin) + "\n";
             Send(password);
         }
         public void commandAuthUserName(String UserName)
         {
-            String login = "username 'Auth' '" + UserName + "'\n";
+            String login = "username 'Auth' " + Quote(UserName) + "\n";
             Send(login);
         }
         public void commandAuthPassword(String Password)
         {
-            String login = "password 'Auth' '" + Password + "'\n";
+            String login = "password 'Auth' " + Quote(Password) + "\n";
             Send(login);
         }
 

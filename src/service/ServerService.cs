@@ -158,6 +158,8 @@ namespace BelneRel.service
 
                 _AddressWidth = oReturn["AddressWidth"].ToString();
             }
+            oReturnCollection.Dispose();
+            oSearcher.Dispose();
 
             return _AddressWidth;
         }

@@ -59,11 +59,7 @@ namespace BelneRel.service
                                 lines[i] = String.Format("pkcs11-id '{0}'", pKCS11Id);
                             }    
                         }
-                        // Rejoining appends "\n" after every piece, so a file already ending in a
-                        // newline gains one extra empty line on each save.
-                        configTxt = "";
-                        for (int i = 0; i < lines.Length; i++)
-                            configTxt = configTxt + lines[i] + "\n";
+                        configTxt = String.Join("\n", lines);
                     }
 
                     vpnConfigDAO.WriteConfig(configTxt);
@@ -98,8 +94,8 @@ namespace BelneRel.service
                 string cmd = String.Format("\"{0}\\ImportantFiles\\openvpn\\openvpn.exe\"  --show-pkcs11-ids C:\\Windows\\System32\\et199csp11.dll", getExeDir());
 
                 string output = BelneRel.common.utils.executeAndGetOutput(cmd);
-                // If the marker is missing, IndexOf returns -1 and pos becomes 15, so a wrong
-                // substring may be returned instead of an error.
+                // No "Serialized id:" line, as with no token inserted, gives an empty id.
+                if (!output.Contains("Serialized id:  ")) return "";
                 int pos = output.IndexOf("Serialized id:  ") + "Serialized id:  ".Length;
                 // Output with no newline after the id makes pos2 -1 and Substring throw, which the
                 // catch turns into an empty id.

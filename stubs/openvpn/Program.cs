@@ -1,7 +1,8 @@
 // Stand-in for openvpn.exe with the USB token behind it (neither can be had here).
 // It is copied into ImportantFiles/openvpn/ of the program's folder, with token.txt beside it
 // (token name, PIN, serialized id, tab-separated). It does what the client asks of openvpn.exe:
-//   --show-pkcs11-ids PROVIDER   prints the token's certificate object with its serialized id.
+//   --show-pkcs11-ids PROVIDER   prints the token's certificate object with its serialized id
+//       (none when token.txt is missing: no token inserted).
 //   --config FILE --management IP PORT --management-query-passwords
 //       listens on IP:PORT, asks for the token PIN, and with the right PIN, after
 //       "hold release" and "state on", connects to the config's "remote" over TCP, sends the
@@ -9,6 +10,9 @@
 //       route, dhcp-option DNS) and "status" with the bytes really sent and received on that
 //       connection, sends RECONNECTING when it drops and connects again, and ends on
 //       "signal SIGTERM". A wrong PIN ends in a >FATAL: line. Log lines go to standard output.
+//       Commands are split as OpenVPN splits them: blanks between words; a word that starts
+//       with " or ' ends at the same quote; a backslash escapes the next character, but not
+//       inside '...'.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,13 +34,15 @@ namespace OpenVpnStub
         static int Main(string[] args)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            token = File.ReadAllText(Path.Combine(dir, "token.txt")).Trim().Split('\t');
+            string tokenFile = Path.Combine(dir, "token.txt");
+            token = File.Exists(tokenFile) ? File.ReadAllText(tokenFile).Trim().Split('\t') : null;
             if (Array.IndexOf(args, "--show-pkcs11-ids") >= 0)
             {
                 Console.WriteLine("The following objects are available for use.");
                 Console.WriteLine("Each object shown below may be used as parameter to");
                 Console.WriteLine("--pkcs11-id option please remember to use single quote mark.");
                 Console.WriteLine();
+                if (token == null) return 0;
                 Console.WriteLine("Certificate");
                 Console.WriteLine("       DN:             CN=Test User, O=" + token[0]);
                 Console.WriteLine("       Serialized id:  " + token[2]);
@@ -77,8 +83,8 @@ namespace OpenVpnStub
                     command = command.Trim();
                     if (command.StartsWith("password "))
                     {
-                        string[] quoted = command.Split('\'');
-                        if (quoted.Length >= 4 && quoted[1] == token[0] && quoted[3] == token[1])
+                        List<string> words = Words(command);
+                        if (words.Count >= 3 && words[1] == token[0] && words[2] == token[1])
                         {
                             pinOk = true;
                             Send("SUCCESS: '" + token[0] + "' password entered, but not yet verified");
@@ -131,6 +137,35 @@ namespace OpenVpnStub
             Log(pinFailed ? "Exiting due to fatal error" : "SIGTERM[hard,] received, process exiting");
             client.Close();
             return pinFailed ? 1 : 0;
+        }
+
+        static List<string> Words(string line)
+        {
+            List<string> words = new List<string>();
+            System.Text.StringBuilder word = null;
+            char end = ' ';
+            for (int i = 0; i < line.Length; i++)
+            {
+                char c = line[i];
+                bool escaped = c == '\\' && !(word != null && end == '\'') && i + 1 < line.Length;
+                if (escaped) c = line[++i];
+                if (word == null)
+                {
+                    if (!escaped && char.IsWhiteSpace(c)) continue;
+                    word = new System.Text.StringBuilder();
+                    end = !escaped && (c == '"' || c == '\'') ? c : ' ';
+                    if (end != ' ') continue;
+                }
+                else if (!escaped && (end == ' ' ? char.IsWhiteSpace(c) : c == end))
+                {
+                    words.Add(word.ToString());
+                    word = null;
+                    continue;
+                }
+                word.Append(c);
+            }
+            if (word != null) words.Add(word.ToString());
+            return words;
         }
 
         static void Log(string text)

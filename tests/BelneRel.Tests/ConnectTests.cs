@@ -65,13 +65,21 @@ namespace BelneRel.Tests
             string ovpn = File.ReadAllText("ImportantFiles/openvpn/client.ovpn");
             Assert.Contains("pkcs11-id 'pkcs11-helper/USB-Token/0001/Test%20User/0A1B2C'", ovpn);
             Assert.Contains("auth-user-pass \"", ovpn);
+            Assert.Contains("key-direction 1", ovpn);
             Assert.DoesNotContain("script-security", ovpn);
             Assert.Contains("BEGIN CERTIFICATE", File.ReadAllText("ImportantFiles/openvpn/ca.crt"));
 
             CaService wrong = new CaService();
             Assert.Equal(2, wrong.getCaCert(LoginUrl("127.0.0.1", caPort, "test", "wrong")));
             Assert.Equal("Authentication failed.", wrong.Errinfo);
+            new DebugService().DeleteDebug();
             Assert.Equal(3, new CaService().getCaCert(LoginUrl("127.0.0.1", 1, "test", "secret")));
+            Assert.DoesNotContain("Object reference", File.ReadAllText("ImportantFiles/debug.log"));
+
+            File.Delete("ImportantFiles/openvpn/token.txt");
+            new CaService().getCaCert(LoginUrl("127.0.0.1", caPort, "test", "secret"));
+            Assert.Contains("pkcs11-id ''", File.ReadAllText("ImportantFiles/openvpn/client.ovpn"));
+            File.Copy("token.txt", "ImportantFiles/openvpn/token.txt", true);
 
             SettingsService.GetInstance().SetDebugLogging("1");
             new LogService().SetLogEmpty();
@@ -105,7 +113,7 @@ namespace BelneRel.Tests
         }
 
         [Fact]
-        public void WrongPinEndsInFatal()
+        public void WrongPinEndsInFatalAndAPinWithQuotesIsSentAsTyped()
         {
             Assert.Equal(1, new CaService().getCaCert(LoginUrl("127.0.0.1", SettingsService.GetInstance().SettingEntity.CaPort, "test", "secret")));
             SingletonStringList.GetInstance().RemoveAll();
@@ -113,6 +121,15 @@ namespace BelneRel.Tests
             vpn.Pin = "0000";
             Assert.Equal(0, vpn.Start());
             Assert.Equal(7, WaitForState(vpn));
+            vpn.Stop();
+            Assert.True(Ui.Field<Process>(vpn, "cmd").WaitForExit(5000));
+
+            File.WriteAllText("ImportantFiles/openvpn/token.txt", "USB-Token\t1'2 \"3\\\tpkcs11-helper/USB-Token/0001/Test%20User/0A1B2C");
+            SingletonStringList.GetInstance().RemoveAll();
+            vpn = new OpenVpn();
+            vpn.Pin = "1'2 \"3\\";
+            Assert.Equal(0, vpn.Start());
+            Assert.Equal(4, WaitForState(vpn));
             vpn.Stop();
             Assert.True(Ui.Field<Process>(vpn, "cmd").WaitForExit(5000));
         }
