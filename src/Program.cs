@@ -8,11 +8,13 @@ namespace BelneRel
     static class Program
     {
         /// <summary>
-        /// Sets the language named in Languages.txt beside the exe, then runs the main window.
+        /// Works in the exe's folder, where the program's files are named relative to it, sets the
+        /// language named in Languages.txt there, then runs the main window.
         /// </summary>
         [STAThread]
         static void Main()
         {
+            System.IO.Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             ResourceCulture.SetCurrentCulture(new FormLoadService().GetLangues());
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
