@@ -35,6 +35,7 @@ namespace BelneRel
         private ServerService serverService = ServerService.GetInstance();
         private SettingsService setService = SettingsService.GetInstance();
         private object lockobj = new object();
+        private object witchLinkLock = new object();//witchLink is reassigned, so the tab switches lock this instead
 
         //用来显示界面参数
         private int addOrEditFlag;
@@ -849,7 +850,7 @@ namespace BelneRel
         private void DispPageInfo()
         {
             ConnectionInfoBind();
-            lock (witchLink)
+            lock (witchLinkLock)
             {
                 if (this.witchLink.Equals("1"))
                 {
@@ -932,7 +933,7 @@ namespace BelneRel
         #region 选项卡之切换的方法
         private void LbConnectionClick(object sender, EventArgs e)
         {
-            lock (witchLink)
+            lock (witchLinkLock)
             {
                 this.witchLink = "1";
                 this.PLboxLog.Visible = false;
@@ -1020,7 +1021,7 @@ namespace BelneRel
         }
         private void LbLog_Click(object sender, EventArgs e)
         {
-            lock (witchLink)
+            lock (witchLinkLock)
             {
                 witchLink = "3";
                 LbLogBind();
@@ -1066,7 +1067,7 @@ namespace BelneRel
         //对settings界面的处理
         private void label2_Click(object sender, EventArgs e)
         {
-            lock (witchLink)
+            lock (witchLinkLock)
             {
                 witchLink = "2";
                 this.gbSettings.Visible = true;
@@ -1096,7 +1097,7 @@ namespace BelneRel
         //对about界面的处理
         private void LbAbout_Click(object sender, EventArgs e)
         {
-            lock (witchLink)
+            lock (witchLinkLock)
             {
                 lbversion.Text = "Version";
                 witchLink = "4";//witchLink用来记录哪个选项卡被选中，用来在布局的时候实现对应布局的显示
@@ -1229,16 +1230,19 @@ namespace BelneRel
 
         private void pbvpnDisconnect_MouseDown(object sender, MouseEventArgs e)
         {
+            this.pbvpnDisconnect.BackgroundImage.Dispose();//each press loads a new image, so the old one is let go
             this.pbvpnDisconnect.BackgroundImage = new Bitmap(ResourceCulture.GetString("bitmapDisconnectting"));
         }
 
         private void pbvpnDisconnect_MouseUp(object sender, MouseEventArgs e)
         {
+            this.pbvpnDisconnect.BackgroundImage.Dispose();
             this.pbvpnDisconnect.BackgroundImage = new Bitmap(ResourceCulture.GetString("bitmapDisconnected"));
         }
 
         private void PbvpnConnect_MouseDown(object sender, MouseEventArgs e)
         {
+            this.PbvpnConnect.BackgroundImage.Dispose();
             if (this.connectButtonState == 2)
             {
                 this.PbvpnConnect.BackgroundImage = new Bitmap(ResourceCulture.GetString("bitmapCanceling"));//求其图片显示接触效果
@@ -1251,6 +1255,7 @@ namespace BelneRel
 
         private void PbvpnConnect_MouseUp(object sender, MouseEventArgs e)
         {
+            this.PbvpnConnect.BackgroundImage.Dispose();
             if (this.connectButtonState == 2)
             {
                 this.PbvpnConnect.BackgroundImage = new Bitmap(ResourceCulture.GetString("bitmapCanceled"));//求其图片显示接触效果
@@ -1273,7 +1278,7 @@ namespace BelneRel
 
         private void Hide_Click(object sender, EventArgs e)
         {
-            lock (witchLink)
+            lock (witchLinkLock)
             {
                 this.ShowInTaskbar = true;
                 base.Show();
@@ -1700,7 +1705,7 @@ namespace BelneRel
                     this.Height = OuterPanel.Height - 1;
                     LbFormHeight = false;
                 }
-                lock (this.witchLink)
+                lock (this.witchLinkLock)
                 {
                     this.setConnectTabState(0);
                     if (this.witchLink.Equals("1"))
@@ -1737,7 +1742,7 @@ namespace BelneRel
                 this.Height = OuterPanel.Height - 1;
                 LbFormHeight = false;
             }
-            lock (this.witchLink)
+            lock (this.witchLinkLock)
             {
                 if (this.witchLink.Equals("1"))
                 {
@@ -1844,30 +1849,36 @@ namespace BelneRel
                     if (!InternetGetConnectedState())//当网线突然断线的时候 告诉用户
                     {
                         vpn.Stop();
-                        DisConnectBind();
-                        this.setConnectTabState(0);//状态设为未连接
-                        SetStatisticsValue();                        
-                        myCloseThread();
-                        this.UnReconnectedmessage();
-                        this.tbState.Text = ResourceCulture.GetString("tbStateUnconnected");
-                        MessageForm mes = new MessageForm(0, 1, 0, ResourceCulture.GetString("messNetNotConnected"));
-                        mes.StartPosition = FormStartPosition.CenterParent;
-                        if (this.WindowState == FormWindowState.Minimized)
+                        this.Invoke((MethodInvoker)delegate
                         {
-                            mes.StartPosition = FormStartPosition.CenterScreen;
-                        }
-                        this.BelneRel.Visible = false;
-                        this.BelneRel.Visible = true;
-                        debug.WriteInfo("======reconect but network break \r\n\r\n");
-                        mes.ShowDialog(this);
-                        mes.Dispose();
+                            DisConnectBind();
+                            this.setConnectTabState(0);//状态设为未连接
+                            SetStatisticsValue();
+                            myCloseThread();
+                            this.UnReconnectedmessage();
+                            this.tbState.Text = ResourceCulture.GetString("tbStateUnconnected");
+                            MessageForm mes = new MessageForm(0, 1, 0, ResourceCulture.GetString("messNetNotConnected"));
+                            mes.StartPosition = FormStartPosition.CenterParent;
+                            if (this.WindowState == FormWindowState.Minimized)
+                            {
+                                mes.StartPosition = FormStartPosition.CenterScreen;
+                            }
+                            this.BelneRel.Visible = false;
+                            this.BelneRel.Visible = true;
+                            debug.WriteInfo("======reconect but network break \r\n\r\n");
+                            mes.ShowDialog(this);
+                            mes.Dispose();
+                        });
                         stopThreadSignal = 1;
                         break;
                     }
                     else if (state == 20)//vpn正常运行时 state==20
                     {
-                        this.ReceivedValue.Text = vpn.DownBytes.ToString() + " " + bytes1;
-                        this.LbSendValue.Text = vpn.UpBytes.ToString() + " " + bytes1;
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            this.ReceivedValue.Text = vpn.DownBytes.ToString() + " " + bytes1;
+                            this.LbSendValue.Text = vpn.UpBytes.ToString() + " " + bytes1;
+                        });
                     }
                     else if (state == 10)//如果vpn没有正常的运行，或者连接后断开了就运行下面的方法
                     {
@@ -1883,9 +1894,12 @@ namespace BelneRel
                         {
                             debug.WriteInfo("======do not select reconnect no reconnect \r\n\r\n");
                             stopThreadSignal = 1;
-                            this.UnReconnectedmessage();
-                            this.BelneRel.Visible = false;
-                            this.BelneRel.Visible = true;
+                            this.Invoke((MethodInvoker)delegate
+                            {
+                                this.UnReconnectedmessage();
+                                this.BelneRel.Visible = false;
+                                this.BelneRel.Visible = true;
+                            });
                         }
                         break;
                     }
@@ -1938,7 +1952,10 @@ namespace BelneRel
                         totaltimenumber += ":0" + second.ToString();
                     }
 
-                    this.lbtimeconnect.Text = totaltimenumber;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        this.lbtimeconnect.Text = totaltimenumber;
+                    });
                     timenumber += 1;
                     vpn.SetStartBytes();
                     Thread.Sleep(1000);
@@ -1964,12 +1981,12 @@ namespace BelneRel
             js.Serialize(temusername);
             js.Serialize(tempassword);
             //之后的ca证书采用https和regedit的端口值来获得
-            string ip = tbServerName.Text.Trim();
+            string ip = (string)this.Invoke(new Func<string>(() => tbServerName.Text.Trim()));
             try
             {
-                if (!IsIP(tbServerName.Text.Trim()))
+                if (!IsIP(ip))
                 {
-                    ip = domain2ip(tbServerName.Text.Trim());
+                    ip = domain2ip(ip);
                 }
             }
             catch
@@ -1988,68 +2005,71 @@ namespace BelneRel
             url.Append(HttpUtility.UrlEncode(tempassword));
             url.Append("\\%22}%22&logout_path=%22vpn/VPNUser.logout%22&logout_data=%22{}%22");
             int result = ca.getCaCert(url.ToString());
-            lock (lockobj)
+            return (bool)this.Invoke(new Func<bool>(delegate
             {
-                if (result == 2)
+                lock (lockobj)
                 {
-                    MessageForm mess = null;
-                    if (!string.IsNullOrEmpty(ca.Errinfo))
+                    if (result == 2)
                     {
-                        if (ca.Errinfo.Equals("Authentication failed."))
+                        MessageForm mess = null;
+                        if (!string.IsNullOrEmpty(ca.Errinfo))
                         {
-                            log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Authentication failed.");
-                            mess = new MessageForm(0, 1, 0, ResourceCulture.GetString("auth_failed"));
-                        }
-                        else if (ca.Errinfo.Equals("Server unreachable."))
-                        {
-                            log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Get ca.crt failed.");
-                            mess = new MessageForm(0, 1, 0, ResourceCulture.GetString("service_unreachable"));
+                            if (ca.Errinfo.Equals("Authentication failed."))
+                            {
+                                log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Authentication failed.");
+                                mess = new MessageForm(0, 1, 0, ResourceCulture.GetString("auth_failed"));
+                            }
+                            else if (ca.Errinfo.Equals("Server unreachable."))
+                            {
+                                log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Get ca.crt failed.");
+                                mess = new MessageForm(0, 1, 0, ResourceCulture.GetString("service_unreachable"));
+                            }
+                            else
+                            {
+                                log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Get ca.crt failed.");
+                                mess = new MessageForm(0, 1, 0, ResourceCulture.GetString(ca.Errinfo));
+                            }
+
                         }
                         else
                         {
                             log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Get ca.crt failed.");
-                            mess = new MessageForm(0, 1, 0, ResourceCulture.GetString(ca.Errinfo));
+                            mess = new MessageForm(0, 1, 0, ResourceCulture.GetString("messCrtFailed"));
                         }
-
+                        mess.StartPosition = FormStartPosition.CenterParent;
+                        if (this.WindowState == FormWindowState.Minimized)
+                        {
+                            mess.StartPosition = FormStartPosition.CenterScreen;
+                        }
+                        mess.ShowDialog(this);
+                        mess.Dispose();
+                        return false;
+                    }
+                    else if (result == 3)
+                    {
+                        MessageForm mes = new MessageForm(0, 1, 0, ResourceCulture.GetString("messServerUnreach"));
+                        mes.StartPosition = FormStartPosition.CenterParent;
+                        if (this.WindowState == FormWindowState.Minimized)
+                        {
+                            mes.StartPosition = FormStartPosition.CenterScreen;
+                        }
+                        mes.ShowDialog(this);
+                        mes.Dispose();
+                        log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Get ca.crt failed.");
+                        return false;
                     }
                     else
                     {
-                        log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Get ca.crt failed.");
-                        mess = new MessageForm(0, 1, 0, ResourceCulture.GetString("messCrtFailed"));
-                    }
-                    mess.StartPosition = FormStartPosition.CenterParent;
-                    if (this.WindowState == FormWindowState.Minimized)
-                    {
-                        mess.StartPosition = FormStartPosition.CenterScreen;
-                    }
-                    mess.ShowDialog(this);
-                    mess.Dispose();
-                    return false;
-                }
-                else if (result == 3)
-                {
-                    MessageForm mes = new MessageForm(0, 1, 0, ResourceCulture.GetString("messServerUnreach"));
-                    mes.StartPosition = FormStartPosition.CenterParent;
-                    if (this.WindowState == FormWindowState.Minimized)
-                    {
-                        mes.StartPosition = FormStartPosition.CenterScreen;
-                    }
-                    mes.ShowDialog(this);
-                    mes.Dispose();
-                    log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Get ca.crt failed.");
-                    return false;
-                }
-                else
-                {
-                    log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Authentication success.");
-                    if (reConnectFlag == 1)
-                    {
+                        log.WriteLine(DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")) + " Authentication success.");
+                        if (reConnectFlag == 1)
+                        {
 
+                            return true;
+                        }
                         return true;
                     }
-                    return true;
                 }
-            }
+            }));
         }
 
         public static bool IsIP(string source)
@@ -2265,7 +2285,7 @@ namespace BelneRel
                     this.PbvpnConnect.BackgroundImage = new Bitmap(ResourceCulture.GetString("bitmapCanceling"));
                     break;
             }
-            lock (witchLink)
+            lock (witchLinkLock)
             {
                 this.connectButtonState = state;
                 if (this.witchLink.Equals("1"))
@@ -2372,44 +2392,50 @@ namespace BelneRel
                     }
                     Thread.Sleep(1000);
                     tabindex += 1;
-                    switch (tabindex % 4)
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        case 0:
-                            this.tbState.Text = ResourceCulture.GetString("curlinkstateinfo") + "   ";
-                            break;
-                        case 1:
-                            this.tbState.Text = ResourceCulture.GetString("curlinkstateinfo") + ".  ";
-                            break;
-                        case 2:
-                            this.tbState.Text = ResourceCulture.GetString("curlinkstateinfo") + ".. ";
-                            break;
-                        case 3:
-                            this.tbState.Text = ResourceCulture.GetString("curlinkstateinfo") + "...";
-                            break;
-                        default:
-                            break;
-                    }
+                        switch (tabindex % 4)
+                        {
+                            case 0:
+                                this.tbState.Text = ResourceCulture.GetString("curlinkstateinfo") + "   ";
+                                break;
+                            case 1:
+                                this.tbState.Text = ResourceCulture.GetString("curlinkstateinfo") + ".  ";
+                                break;
+                            case 2:
+                                this.tbState.Text = ResourceCulture.GetString("curlinkstateinfo") + ".. ";
+                                break;
+                            case 3:
+                                this.tbState.Text = ResourceCulture.GetString("curlinkstateinfo") + "...";
+                                break;
+                            default:
+                                break;
+                        }
+                    });
 
                     if (coutingtime >= 30)
                     {//连接超时
-                        this.BelneRel.Visible = false;
-                        this.BelneRel.Visible = true;
-                        stopThreadSignal = 1;
-                        if (vpn != null)
+                        this.Invoke((MethodInvoker)delegate
                         {
-                            vpn.Stop();
-                        }
-                        if (connectThread != null && connectThread.IsAlive)
-                        {
-                            connectThread.Abort();
-                        }
-                        if (connectThread != null)
-                        {
-                            connectThread.Abort();
-                        }
-                        this.setConnectTabState(0);
-                        MethodInvoker invok = new MethodInvoker(this.DispMessageUnReach);
-                        this.BeginInvoke(invok);
+                            this.BelneRel.Visible = false;
+                            this.BelneRel.Visible = true;
+                            stopThreadSignal = 1;
+                            if (vpn != null)
+                            {
+                                vpn.Stop();
+                            }
+                            if (connectThread != null && connectThread.IsAlive)
+                            {
+                                connectThread.Abort();
+                            }
+                            if (connectThread != null)
+                            {
+                                connectThread.Abort();
+                            }
+                            this.setConnectTabState(0);
+                            MethodInvoker invok = new MethodInvoker(this.DispMessageUnReach);
+                            this.BeginInvoke(invok);
+                        });
                         return;
                     }
                 }
@@ -2421,6 +2447,8 @@ namespace BelneRel
         }
         #endregion
         //开始连接的方法
+        //It runs on a worker thread: what it reads or does to the controls, and the dialogs it
+        //shows, go through Invoke to the window's own thread, as in the other worker threads.
         private void connectedFunction(Object reConnectFlag)
         {
             DebugService debug = new DebugService();
@@ -2443,9 +2471,12 @@ namespace BelneRel
                 stopThreadSignal = 1;
                 //杀掉可能存在的openvpn进程
                 vpn.killopenvpn();
-                this.ReceivedValue.Text = "0 " + bytes1;
-                this.LbSendValue.Text = "0 " + bytes1;
-                if (this.cbxVpnNames.SelectedIndex == -1)
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.ReceivedValue.Text = "0 " + bytes1;
+                    this.LbSendValue.Text = "0 " + bytes1;
+                });
+                if ((int)this.Invoke(new Func<int>(() => this.cbxVpnNames.SelectedIndex)) == -1)
                 {
                     return;
                 }
@@ -2455,81 +2486,88 @@ namespace BelneRel
                 debug.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
                 return;
             }
-            this.setConnectTabState(1);
+            this.Invoke((MethodInvoker)delegate { this.setConnectTabState(1); });
             try
             {
 
 
-                debug.WriteInfo("==========this.cbxVpnNames.SelectedIndex == " + cbxVpnNames.SelectedIndex.ToString() + "\r\n");
-                if (!InternetGetConnectedState())//增加是否链接就绪状态
+                if (!(bool)this.Invoke(new Func<bool>(delegate
                 {
-                    debug.WriteInfo("========== network break\r\n");
-                    MessageForm mes = new MessageForm(0, 1, 0, ResourceCulture.GetString("messNetNotConnected"));
-                    mes.StartPosition = FormStartPosition.CenterParent;
-                    if (this.WindowState == FormWindowState.Minimized)
+                    debug.WriteInfo("==========this.cbxVpnNames.SelectedIndex == " + cbxVpnNames.SelectedIndex.ToString() + "\r\n");
+                    if (!InternetGetConnectedState())//增加是否链接就绪状态
                     {
-                        mes.StartPosition = FormStartPosition.CenterScreen;
+                        debug.WriteInfo("========== network break\r\n");
+                        MessageForm mes = new MessageForm(0, 1, 0, ResourceCulture.GetString("messNetNotConnected"));
+                        mes.StartPosition = FormStartPosition.CenterParent;
+                        if (this.WindowState == FormWindowState.Minimized)
+                        {
+                            mes.StartPosition = FormStartPosition.CenterScreen;
+                        }
+                        mes.ShowDialog(this);
+                        mes.Dispose();
+                        this.setConnectTabState(0);
+                        return false;
                     }
-                    mes.ShowDialog(this);
-                    mes.Dispose();
-                    this.setConnectTabState(0);
-                    return;
-                }
 
-                if ((int)reConnectFlag == 0)
-                {
-                    if (string.IsNullOrEmpty(this.tbUserName.Text) || string.IsNullOrEmpty(this.LbPassword.Text))
+                    if ((int)reConnectFlag == 0)
                     {
-                        ServerEntity entity = serverService.GetServerById(int.Parse(cbxVpnNames.SelectedValue.ToString()));
-                        UserPasswordForm userandpasswordform = new UserPasswordForm(entity);
-                        userandpasswordform.ShowDialog(this);
-                        userandpasswordform.Dispose();
-                        if (string.IsNullOrEmpty(entity.UserName) || string.IsNullOrEmpty(entity.Password))
+                        if (string.IsNullOrEmpty(this.tbUserName.Text) || string.IsNullOrEmpty(this.LbPassword.Text))
+                        {
+                            ServerEntity entity = serverService.GetServerById(int.Parse(cbxVpnNames.SelectedValue.ToString()));
+                            UserPasswordForm userandpasswordform = new UserPasswordForm(entity);
+                            userandpasswordform.ShowDialog(this);
+                            userandpasswordform.Dispose();
+                            if (string.IsNullOrEmpty(entity.UserName) || string.IsNullOrEmpty(entity.Password))
+                            {
+                                this.setConnectTabState(0);
+                                this.BelneRel.Visible = false;
+                                this.BelneRel.Visible = true;
+                                return false;
+                            }
+                            else
+                            {
+                                this.tbUserName.Text = entity.UserName;
+                                this.tbusernamedisp.Text = entity.UserName;
+                                this.LbPassword.Text = entity.Password;
+                                temusername = entity.UserName;
+                                tempassword = entity.Password;
+                            }
+                        }
+                        else
+                        {
+                            temusername = tbUserName.Text;
+                            tempassword = LbPassword.Text;
+                        }
+                        debug.WriteInfo("========== after judge username and password\r\n");
+                        PinForm pinpassword = new PinForm();
+                        if (pinpassword.ShowDialog(this) != DialogResult.OK)
                         {
                             this.setConnectTabState(0);
                             this.BelneRel.Visible = false;
                             this.BelneRel.Visible = true;
-                            return;
+                            return false;
+
                         }
                         else
                         {
-                            this.tbUserName.Text = entity.UserName;
-                            this.tbusernamedisp.Text = entity.UserName;
-                            this.LbPassword.Text = entity.Password;
-                            temusername = entity.UserName;
-                            tempassword = entity.Password;
+                            pin = pinpassword.Pin;
                         }
                     }
                     else
                     {
-                        temusername = tbUserName.Text;
-                        tempassword = LbPassword.Text;
+                        this.tbUserName.Text = temusername;
+                        this.tbusernamedisp.Text = temusername;
+                        this.LbPassword.Text = tempassword;
                     }
-                    debug.WriteInfo("========== after judge username and password\r\n");
-                    PinForm pinpassword = new PinForm();
-                    if (pinpassword.ShowDialog(this) != DialogResult.OK)
-                    {
-                        this.setConnectTabState(0);
-                        this.BelneRel.Visible = false;
-                        this.BelneRel.Visible = true;
-                        return;
-
-                    }
-                    else
-                    {
-                        pin = pinpassword.Pin;
-                    }
-                }
-                else
+                    this.BelneRel.Visible = false;
+                    this.BelneRel.Visible = true;
+                    this.BelneRel.ShowBalloonTip(20, ResourceCulture.GetString("productName"), ResourceCulture.GetString("curlinkstateinfo"), ToolTipIcon.None);
+                    this.setConnectTabState(2);
+                    return true;
+                })))
                 {
-                    this.tbUserName.Text = temusername;
-                    this.tbusernamedisp.Text = temusername;
-                    this.LbPassword.Text = tempassword;
+                    return;
                 }
-                this.BelneRel.Visible = false;
-                this.BelneRel.Visible = true;
-                this.BelneRel.ShowBalloonTip(20, ResourceCulture.GetString("productName"), ResourceCulture.GetString("curlinkstateinfo"), ToolTipIcon.None);
-                this.setConnectTabState(2);
                 stopConnectingTime = 0;
                 startConnectingTime = 0;
                 debug.WriteInfo("========== before connetingTimeThread thread \r\n");
@@ -2541,11 +2579,14 @@ namespace BelneRel
                 debug.WriteInfo("==========start get ca\r\n");
                 if (!getCacrt((int)reConnectFlag))
                 {
-                    this.stopConnectingTimeThread();
-                    this.setConnectTabState(0);
-                    this.BelneRel.Visible = false;
-                    this.BelneRel.Visible = true;
-                    debug.WriteInfo("========== getCacrt failed\r\n");
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        this.stopConnectingTimeThread();
+                        this.setConnectTabState(0);
+                        this.BelneRel.Visible = false;
+                        this.BelneRel.Visible = true;
+                        debug.WriteInfo("========== getCacrt failed\r\n");
+                    });
                     return;
                 }
                 debug.WriteInfo("========== before save password and username \r\n");
@@ -2559,10 +2600,13 @@ namespace BelneRel
                 if (startresult == 9 || startresult == -1)
                 {
                     vpn.Stop();
-                    this.stopConnectingTimeThread();
-                    this.setConnectTabState(0);
-                    this.BelneRel.Visible = false;
-                    this.BelneRel.Visible = true;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        this.stopConnectingTimeThread();
+                        this.setConnectTabState(0);
+                        this.BelneRel.Visible = false;
+                        this.BelneRel.Visible = true;
+                    });
                     return;
                 }
                 else
@@ -2581,19 +2625,25 @@ namespace BelneRel
                                         MethodInvoker del = new MethodInvoker(this.DispMessageUnReach);
                                         this.BeginInvoke(del);
                                         vpn.Stop();
-                                        this.BelneRel.Visible = false;
-                                        this.BelneRel.Visible = true;
-                                        this.stopConnectingTimeThread();
-                                        this.setConnectTabState(0);
+                                        this.Invoke((MethodInvoker)delegate
+                                        {
+                                            this.BelneRel.Visible = false;
+                                            this.BelneRel.Visible = true;
+                                            this.stopConnectingTimeThread();
+                                            this.setConnectTabState(0);
+                                        });
                                         return;
                                     }
                                     result = true;
-                                    this.LbInfoClientIPValue.Text = vpn.PushIp;
-                                    this.lbDNSone.Text = vpn.PuDNSone;
-                                    this.lbDNStwo.Text = vpn.PuDNStwo;
-                                    this.setDNSLocation(vpn.PuDNStwo);
-                                    this.LbInfoSSLCipherValue.Text = vpn.SSLCipher;
-                                    this.bindrouteList(vpn.Routelist);
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        this.LbInfoClientIPValue.Text = vpn.PushIp;
+                                        this.lbDNSone.Text = vpn.PuDNSone;
+                                        this.lbDNStwo.Text = vpn.PuDNStwo;
+                                        this.setDNSLocation(vpn.PuDNStwo);
+                                        this.LbInfoSSLCipherValue.Text = vpn.SSLCipher;
+                                        this.bindrouteList(vpn.Routelist);
+                                    });
                                     break;
                                 case -1:
                                 case 7:
@@ -2601,10 +2651,13 @@ namespace BelneRel
                                     MethodInvoker del1 = new MethodInvoker(this.DispMessageUnReach);
                                     this.BeginInvoke(del1);
                                     vpn.Stop();                                   
-                                    this.BelneRel.Visible = false;
-                                    this.BelneRel.Visible = true;
-                                    this.stopConnectingTimeThread();
-                                    this.setConnectTabState(0);
+                                    this.Invoke((MethodInvoker)delegate
+                                    {
+                                        this.BelneRel.Visible = false;
+                                        this.BelneRel.Visible = true;
+                                        this.stopConnectingTimeThread();
+                                        this.setConnectTabState(0);
+                                    });
                                     return;
                                 default:
                                     break;
@@ -2615,16 +2668,19 @@ namespace BelneRel
                     {
                         debug.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
                         vpn.Stop();
-                        this.stopConnectingTimeThread();
-                        this.setConnectTabState(0);
-                        this.BelneRel.Visible = false;
-                        this.BelneRel.Visible = true;
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            this.stopConnectingTimeThread();
+                            this.setConnectTabState(0);
+                            this.BelneRel.Visible = false;
+                            this.BelneRel.Visible = true;
+                        });
                         return;
                     }
                 }
                 stopThreadSignal = 0;//设置stopThreadSignal值为0，防止点击断开之后界面不刷新
                 debug.WriteInfo("========== before serverService.Edit(entity);\r\n");
-                ServerEntity tementity = serverService.GetServerById(int.Parse(cbxVpnNames.SelectedValue.ToString()));
+                ServerEntity tementity = serverService.GetServerById(int.Parse((string)this.Invoke(new Func<string>(() => cbxVpnNames.SelectedValue.ToString()))));
                 tementity.State = "1";
                 serverService.Edit(tementity);
                 debug.WriteInfo("========== before ReturnConectionTimeTotal thread \r\n");
@@ -2643,21 +2699,30 @@ namespace BelneRel
                 this.BeginInvoke(invoker);
                 debug.WriteInfo("========== end connectfunction \r\n");
                 stopConnectingTime = 1;
-                this.BelneRel.Visible = false;
-                this.BelneRel.Visible = true;
-                this.BelneRel.ShowBalloonTip(1, ResourceCulture.GetString("productName"), ResourceCulture.GetString("tbStateConnected"), ToolTipIcon.None);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.BelneRel.Visible = false;
+                    this.BelneRel.Visible = true;
+                    this.BelneRel.ShowBalloonTip(1, ResourceCulture.GetString("productName"), ResourceCulture.GetString("tbStateConnected"), ToolTipIcon.None);
+                });
             }
             catch (Exception ex)
             {
                 debug.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
-                this.BelneRel.Visible = false;
-                this.BelneRel.Visible = true;
-                if (vpn != null)
+                if (!this.IsDisposed)//a window closed while connecting can take no more calls
                 {
-                    vpn.Stop();
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        this.BelneRel.Visible = false;
+                        this.BelneRel.Visible = true;
+                        if (vpn != null)
+                        {
+                            vpn.Stop();
+                        }
+                        this.stopConnectingTimeThread();
+                        this.setConnectTabState(0);
+                    });
                 }
-                this.stopConnectingTimeThread();
-                this.setConnectTabState(0);
             }
         }
         
@@ -2697,9 +2762,9 @@ namespace BelneRel
             //修改树型控件被选中项的时候的背景颜色
             if ((e.State & TreeNodeStates.Selected) != 0)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.White, e.Bounds);
                 Font nodeFont = this.copyRightTree.Font;
-                e.Graphics.DrawString(e.Node.Text, nodeFont, new SolidBrush(Color.Black), e.Bounds.Location);
+                e.Graphics.DrawString(e.Node.Text, nodeFont, Brushes.Black, e.Bounds.Location);
             }
             else
             {

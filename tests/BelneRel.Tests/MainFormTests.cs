@@ -259,6 +259,7 @@ namespace BelneRel.Tests
                 AddProfile("1", "Office", "127.0.0.1", "test", "");
                 MainForm form = Start();
                 string said = null;
+                System.Threading.Thread ui = System.Threading.Thread.CurrentThread;
                 Ui.Answering(() =>
                 {
                     Ui.Click(form, "PbvpnConnect_MouseClick");
@@ -270,6 +271,7 @@ namespace BelneRel.Tests
                     }
                 }, message =>
                 {
+                    Assert.Same(ui, System.Threading.Thread.CurrentThread);
                     said = Ui.Field<Label>(message, "lbmessage").Text;
                     Ui.Field<Button>(message, "btok").PerformClick();
                 });
