@@ -17,6 +17,13 @@ namespace BelneRel
             {
                 components.Dispose();
             }
+            // Lets go of the images AutoConnectForm_Load loaded from files.
+            if (disposing)
+            {
+                panelTitle.BackgroundImage?.Dispose();
+                PbClose.BackgroundImage?.Dispose();
+                PbReconnected.BackgroundImage?.Dispose();
+            }
             base.Dispose(disposing);
         }
 

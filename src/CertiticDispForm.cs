@@ -298,6 +298,13 @@ namespace BelneRel
             {
                 components.Dispose();
             }
+            // Lets go of the images DispInfo loaded from files.
+            if (disposing)
+            {
+                panelCrtTitle.BackgroundImage?.Dispose();
+                pbCloseCrt.BackgroundImage?.Dispose();
+                pbcrt.BackgroundImage?.Dispose();
+            }
             base.Dispose(disposing);
         }
 

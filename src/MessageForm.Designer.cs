@@ -10,6 +10,13 @@ namespace BelneRel
             {
                 components.Dispose();
             }
+            // Lets go of the images DispLoadInfo loaded from files.
+            if (disposing)
+            {
+                panelTitle.BackgroundImage?.Dispose();
+                pbclose.BackgroundImage?.Dispose();
+                pbmessage.BackgroundImage?.Dispose();
+            }
             base.Dispose(disposing);
         }
 

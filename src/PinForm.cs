@@ -90,15 +90,17 @@ namespace BelneRel
         {
             try
             {
-                System.Diagnostics.Process p = new System.Diagnostics.Process();
-                p.StartInfo.FileName = getExeDir()
-                    + "\\ImportantFiles\\openvpn\\PIN.exe";
-                p.StartInfo.Arguments = QuoteArgument(pin);
-                p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                p.EnableRaisingEvents = true;
-                p.Start();
-                p.WaitForExit();
-                return p.ExitCode;
+                using (System.Diagnostics.Process p = new System.Diagnostics.Process())
+                {
+                    p.StartInfo.FileName = getExeDir()
+                        + "\\ImportantFiles\\openvpn\\PIN.exe";
+                    p.StartInfo.Arguments = QuoteArgument(pin);
+                    p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                    p.EnableRaisingEvents = true;
+                    p.Start();
+                    p.WaitForExit();
+                    return p.ExitCode;
+                }
             }
             catch (Exception ex)
             {

@@ -51,6 +51,7 @@ namespace BelneRel.SysConfig.Costum
             // as a single unwrapped string.
             e.Graphics.DrawString(Text, Font, brush, -1, 1);
             brush.Dispose();
+            stringFormat.Dispose();
         }
     }
 }
