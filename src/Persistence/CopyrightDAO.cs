@@ -14,8 +14,7 @@ namespace BelneRel.Persistence
                 return null;
             }
 
-            string copyRight = File.ReadAllText(Url);
-            return copyRight;
+            return File.ReadAllText(Url);
         }
     }
 }

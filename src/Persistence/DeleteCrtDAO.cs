@@ -7,12 +7,12 @@ namespace BelneRel.Persistence
 {
     class DeleteCrtDAO
     {
-        public static int DeleteCrt(string CrtParth)
+        public static int DeleteCrt(string crtPath)
         {
             try
             {
-                if (!File.Exists(CrtParth)) return 0;
-                File.Delete(CrtParth);
+                if (!File.Exists(crtPath)) return 0;
+                File.Delete(crtPath);
                 return 1;
             }
             catch (Exception ex)

@@ -114,16 +114,16 @@ namespace BelneRel.Persistence
             {
                 if (File.Exists(logFilePath))
                 {
-                    int num1 = File.ReadAllLines(logFilePath).Length;
+                    int lineNum = File.ReadAllLines(logFilePath).Length;
                     if (File.Exists(logFilePath + ".bak"))
                     {
                         string[] rows = File.ReadAllLines(logFilePath + ".bak");
-                        int num = rows.Length;
-                        if (num >= maxLen)
+                        int bakLineNum = rows.Length;
+                        if (bakLineNum >= maxLen)
                         {
                             // For example, with 300 current lines, lines 300 to 999 of .bak come
                             // first, so the total stays near 1000.
-                            for (int i = num1; i < num; i++)
+                            for (int i = lineNum; i < bakLineNum; i++)
                             {
                                 retStr += rows[i] + "\r\n";
                             }

@@ -14,22 +14,22 @@ namespace BelneRel.Persistence
         /// <summary>
         /// 删除pass.txt文件
         /// </summary>
-        public static int DeletePass(String passParth)
+        public static int DeletePass(String passPath)
         {
             try
             {
                 // Returns 1 only when a file was actually deleted; a missing file or a failure
                 // both return 0.
-                if (File.Exists(passParth) == false) {
+                if (File.Exists(passPath) == false) {
                     return 0;
                 }
-                File.Delete(passParth);
+                File.Delete(passPath);
                 return 1;
             }
             catch (Exception ex)
             {
-                DebugService ce = new DebugService();
-                ce.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
+                DebugService debug = new DebugService();
+                debug.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
                 return 0;
             }            
         }
@@ -38,18 +38,18 @@ namespace BelneRel.Persistence
         /// 写入内容到pass.txt文件
         /// </summary>
         /// <param name="contents">contents 参数要写入文件的内容</param>
-        public static int WritePass(String passParth, String contents)
+        public static int WritePass(String passPath, String contents)
         {
             try
             {
                 // Any existing file is overwritten; 0 on success, -1 on failure.
-                File.WriteAllText(passParth, contents);
+                File.WriteAllText(passPath, contents);
                 return 0;
             }
             catch (Exception ex)
             {
-                DebugService ce = new DebugService();
-                ce.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
+                DebugService debug = new DebugService();
+                debug.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
                 return -1;
             }
         }

@@ -256,7 +256,6 @@ namespace BelneRel.Persistence
         {
             DataTable myTable = new DataTable();
             //先用DataTable创建表名
-            myTable = new DataTable();
             //创建表中列
             DataColumn myDataColumn = null;
             //创建列:第一列

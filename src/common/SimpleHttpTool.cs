@@ -36,7 +36,7 @@ namespace BelneRel.common
             tWebRequest = WebRequest.Create(URL);
             tWebRequest.Timeout = 5000;
 
-            bool resuit = true;
+            bool result = true;
             try
             {
                 tWebRequest.GetResponse().Close();
@@ -45,10 +45,10 @@ namespace BelneRel.common
             {
                 DebugService debug = new DebugService();
                 debug.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
-                resuit = false;
+                result = false;
             }
 
-            return resuit;
+            return result;
         }
 
         /// <summary>

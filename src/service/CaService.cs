@@ -14,7 +14,7 @@ namespace BelneRel.service
 {
     class CaService
     {
-        SimpleHttpTool sht = new SimpleHttpTool();
+        SimpleHttpTool httpTool = new SimpleHttpTool();
 
         String errinfo = "";
 
@@ -40,7 +40,7 @@ namespace BelneRel.service
                 string exeDir = myExePath.Substring(0, myExePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 String strCAPath = exeDir + "\\ImportantFiles\\openvpn\\ca.crt";
                 String strOVPNPath = exeDir + "\\ImportantFiles\\openvpn\\client.ovpn";
-                sht.Url = url;
+                httpTool.Url = url;
                 DebugService debug = new DebugService();
                 debug.WriteInfo("==========requrest start sslvpn Login\r\n");
                 String tempinfo = SimpleHttpTool.ProcessRequest(url);
@@ -125,7 +125,6 @@ namespace BelneRel.service
             }
             catch (Exception ex)
             {
-                String err = ex.Message;
                 DebugService debug = new DebugService();
                 debug.WriteExption("getPKCS11Id() error:\r\n-----" + ex.Message + "\r\n\r\n");
                 return "";
@@ -196,7 +195,7 @@ namespace BelneRel.service
         {
             try
             {
-                sht.Url = url;
+                httpTool.Url = url;
                 DebugService debug = new DebugService();
                 debug.WriteInfo("==========requrest start OTP Password\r\n");
                 String tempinfo = SimpleHttpTool.ProcessRequest(url);

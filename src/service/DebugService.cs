@@ -8,7 +8,7 @@ namespace BelneRel.service
 {
     class DebugService
     {
-        int degbugLevel = 5;//diplay all type log
+        int debugLevel = 5;//diplay all type log
         String debugPath = "";
         public DebugService()
         {
@@ -19,7 +19,7 @@ namespace BelneRel.service
 
         public void WriteExption(String contents)
         {
-            if (degbugLevel > 0)
+            if (debugLevel > 0)
             {
                 DebugDAO dd = new DebugDAO(debugPath);
                 dd.WriteDebug("Exception  " + System.DateTime.Now.ToString() + ": [" + Thread.CurrentThread.ManagedThreadId + "]   " + contents, false);
@@ -28,7 +28,7 @@ namespace BelneRel.service
 
         public void WriteInfo(String contents)
         {
-            if (degbugLevel > 1)
+            if (debugLevel > 1)
             {
                 DebugDAO dd = new DebugDAO(debugPath);
                 dd.WriteDebug("INFO " + System.DateTime.Now.ToString() + ": [" + Thread.CurrentThread.ManagedThreadId + "]   " + contents, false);

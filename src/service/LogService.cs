@@ -32,8 +32,7 @@ namespace BelneRel.service {
          */
         public String GetLogInfo() {
             LogDAO logDAO = new LogDAO(LogPath);
-            string line = logDAO.GetAllLog();
-            return line;
+            return logDAO.GetAllLog();
         }
 
         /*

@@ -81,11 +81,11 @@ namespace BelneRel.service
                 // The management interface listens on ip:port from settings, and
                 // --management-query-passwords makes the tunnel wait for the pin over that port
                 // instead of prompting.
-                string Str = "--config \"" + configurationFilePath + "\" --script-security 2 --management " + ip + " " + port + " --management-query-passwords --tmp-dir \"" + tmpDir + "\" ";
+                string arguments = "--config \"" + configurationFilePath + "\" --script-security 2 --management " + ip + " " + port + " --management-query-passwords --tmp-dir \"" + tmpDir + "\" ";
                 string appName = "\"" + myDir + "\\ImportantFiles\\openvpn\\openvpn.exe" + "\"";
                 // cmd must be started with redirected standard output, since its StandardOutput is
                 // handed to the log thread below.
-                cmd = utils.executeCmd(appName,Str);
+                cmd = utils.executeCmd(appName,arguments);
 
                 //开启日志记录
                 DateTime after10seconds = DateTime.Now.AddSeconds(10);//当前时间10秒后
@@ -306,10 +306,10 @@ namespace BelneRel.service
                             temp = netInfo[i + 6].Split(' ');
                             // temp[5] is the sixth space-separated token, and any "/suffix" after
                             // the address is cut off.
-                            int temp3 = temp[5].IndexOf('/');
-                            if (temp3 >= 0)
+                            int slashIndex = temp[5].IndexOf('/');
+                            if (slashIndex >= 0)
                             {
-                                dhcpServer = temp[5].Substring(0, temp3);
+                                dhcpServer = temp[5].Substring(0, slashIndex);
                             }
                             else
                             {
@@ -349,10 +349,10 @@ namespace BelneRel.service
                             }
                             else if (temp.Length == 7)
                             {
-                                int temp4 = temp[5].IndexOf('/');
-                                if (temp4 >= 0)
+                                int slashIndex = temp[5].IndexOf('/');
+                                if (slashIndex >= 0)
                                 {
-                                    puDNSone = temp[5].Substring(0, temp4);
+                                    puDNSone = temp[5].Substring(0, slashIndex);
                                 }
                                 else
                                 {
@@ -362,21 +362,20 @@ namespace BelneRel.service
                             }
                             else if (temp.Length == 8)
                             {
-                                int temp4;
-                                temp4 = temp[5].IndexOf('/');
-                                if (temp4 >= 0)
+                                int slashIndex = temp[5].IndexOf('/');
+                                if (slashIndex >= 0)
                                 {
-                                    puDNSone = temp[5].Substring(0, temp4);
+                                    puDNSone = temp[5].Substring(0, slashIndex);
                                 }
                                 else
                                 {
                                     puDNSone = temp[5];
                                 }
 
-                                temp4 = temp[6].IndexOf('/');
-                                if (temp4 >= 0)
+                                slashIndex = temp[6].IndexOf('/');
+                                if (slashIndex >= 0)
                                 {
-                                    puDNStwo = temp[6].Substring(0, temp4);
+                                    puDNStwo = temp[6].Substring(0, slashIndex);
                                 }
                                 else
                                 {
@@ -414,8 +413,8 @@ namespace BelneRel.service
                                     count++;
                                 }
                             }
-                            String libaiRow = dhcpRoute[0] + "/" + count;
-                            routelist.Add(libaiRow);
+                            String route = dhcpRoute[0] + "/" + count;
+                            routelist.Add(route);
                         }
                     }
                 }

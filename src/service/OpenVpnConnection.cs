@@ -34,8 +34,8 @@ namespace BelneRel.service
         public void WaitAndSendPin(String pin)
         {
 
-            DebugService ce = new DebugService();
-            ce.WriteInfo("----------waitAndSendPin begin\r\n");
+            DebugService debug = new DebugService();
+            debug.WriteInfo("----------waitAndSendPin begin\r\n");
 
             NetworkStream tcpStream = tcpClient.GetStream();
             StreamReader sr = new StreamReader(tcpStream);
@@ -48,7 +48,7 @@ namespace BelneRel.service
                 // the management port ends the wait without sending the PIN.
                 while ((readMsg = sr.ReadLine()) != null && readMsg != "")
                 {
-                    ce.WriteInfo(readMsg + "\r\n");
+                    debug.WriteInfo(readMsg + "\r\n");
 
                     if (readMsg.StartsWith(">PASSWORD:Need "))
                     {
@@ -58,7 +58,7 @@ namespace BelneRel.service
                         int pos1 = readMsg.IndexOf("'");
                         int pos2 = readMsg.LastIndexOf("'");
                         String tokenName = readMsg.Substring(pos1 + 1, pos2 - pos1 - 1);
-                        ce.WriteInfo("commandEPassTokenPassword send pin\r\n");
+                        debug.WriteInfo("commandEPassTokenPassword send pin\r\n");
 
                         commandEPassTokenPassword(tokenName, pin);
 
@@ -69,9 +69,9 @@ namespace BelneRel.service
             }
             catch (Exception exception)
             {
-                ce.WriteExption(exception.StackTrace + "\r\n-----" + exception.Message + "\r\n\r\n");
+                debug.WriteExption(exception.StackTrace + "\r\n-----" + exception.Message + "\r\n\r\n");
             }
-            ce.WriteInfo("----------waitAndSendPin end\r\n");
+            debug.WriteInfo("----------waitAndSendPin end\r\n");
         }
 
         public void Close()
@@ -94,10 +94,10 @@ namespace BelneRel.service
                     if (tcpClient.Connected)
                     {
 
-                        DebugService ce = new DebugService();
+                        DebugService debug = new DebugService();
                         // Password commands are masked in the log so PINs and passwords are not
                         // written to disk.
-                        ce.WriteInfo("[CMD]" + (SendInfo.StartsWith("password ") ? "password ***\n" : SendInfo) + "\r\n");
+                        debug.WriteInfo("[CMD]" + (SendInfo.StartsWith("password ") ? "password ***\n" : SendInfo) + "\r\n");
                         NetworkStream stream = tcpClient.GetStream();
                         byte[] outPut = System.Text.Encoding.UTF8.GetBytes(SendInfo.ToCharArray());
                         stream.Write(outPut, 0, outPut.Length);
@@ -105,8 +105,8 @@ namespace BelneRel.service
                 }
                 catch (Exception exception)
                 {
-                    DebugService ce = new DebugService();
-                    ce.WriteExption(exception.StackTrace + "\r\n-----" + exception.Message + "\r\n\r\n");
+                    DebugService debug = new DebugService();
+                    debug.WriteExption(exception.StackTrace + "\r\n-----" + exception.Message + "\r\n\r\n");
                     return -1;
                 }
 
@@ -147,8 +147,8 @@ namespace BelneRel.service
             }
             catch (Exception exception)
             {
-                DebugService ce = new DebugService();
-                ce.WriteExption(exception.StackTrace + "\r\n-----" + exception.Message + "\r\n\r\n");
+                DebugService debug = new DebugService();
+                debug.WriteExption(exception.StackTrace + "\r\n-----" + exception.Message + "\r\n\r\n");
                 return "";
             }
             
@@ -190,14 +190,12 @@ namespace BelneRel.service
 
         public void commandGetByteCount()
         {
-            String cmdByteCount = "status\n";
-            Send(cmdByteCount);
+            Send("status\n");
         }
 
         public void commandGetNet()
         {
-            String state = "net\n";
-            Send(state);
+            Send("net\n");
         }
     }
 }

@@ -39,8 +39,6 @@ namespace BelneRel.service
         /// <returns></returns>
         public int Add(ServerEntity entity)
         {
-            ServerEntity server = new ServerEntity();
-
             IServerDAO dao = new ServerDAO();
 
             // If the table failed to load, nothing is added but SaveServers is still called with
@@ -70,8 +68,6 @@ namespace BelneRel.service
         /// <returns></returns>
         public int SaveEntity(ServerEntity entity)
         {
-            ServerEntity server = new ServerEntity();
-
             IServerDAO dao = new ServerDAO();
 
             if (servers != null)
@@ -120,8 +116,8 @@ namespace BelneRel.service
                             }
                             catch (Exception ex)
                             {
-                                DebugService ce = new DebugService();
-                                ce.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
+                                DebugService debug = new DebugService();
+                                debug.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
                             }
                         }
                     }
@@ -149,19 +145,19 @@ namespace BelneRel.service
 
             ManagementObjectCollection oReturnCollection = oSearcher.Get();
 
-            string _AddressWidth = null;
+            string addressWidth = null;
 
             // With several processors only the last one's AddressWidth is returned, such as "64";
             // null is returned when the query yields no rows.
             foreach (ManagementObject oReturn in oReturnCollection)
             {
 
-                _AddressWidth = oReturn["AddressWidth"].ToString();
+                addressWidth = oReturn["AddressWidth"].ToString();
             }
             oReturnCollection.Dispose();
             oSearcher.Dispose();
 
-            return _AddressWidth;
+            return addressWidth;
         }
 
         /// <summary>

@@ -70,9 +70,8 @@ namespace BelneRel.service
             }
             catch (Exception ex)
             {
-                String exceptionMsg = ex.Message;
-                DebugService ce = new DebugService();
-                ce.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
+                DebugService debug = new DebugService();
+                debug.WriteExption(ex.StackTrace + "\r\n-----" + ex.Message + "\r\n\r\n");
                 return false;
             }
 
@@ -106,9 +105,8 @@ namespace BelneRel.service
             }
             catch (Exception ex)
             {
-                String exMsg = ex.Message;
-                DebugService ce = new DebugService();
-                ce.WriteExption("getPKCS11Id() error:\r\n-----" + ex.Message + "\r\n\r\n");
+                DebugService debug = new DebugService();
+                debug.WriteExption("getPKCS11Id() error:\r\n-----" + ex.Message + "\r\n\r\n");
                 return "";
             }
         }
