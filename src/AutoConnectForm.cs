@@ -13,14 +13,14 @@ namespace BelneRel
         /// <summary>
         /// Seconds left in the countdown; each timer tick subtracts one.
         /// </summary>
-        private int i = 10;
+        private int secondsLeft = 10;
         private Point mPoint;
         SettingsService setService = SettingsService.GetInstance();
 
         public AutoConnectForm()
         {
             InitializeComponent();
-            // The initial text hard-codes 10, which must match i's starting value. Resource
+            // The initial text hard-codes 10, which must match secondsLeft's starting value. Resource
             // strings hold a literal backslash-n, which is turned into a real line break.
             String str = common.ResourceCulture.GetString("messAutoConnectBefore") + "10" + common.ResourceCulture.GetString("messAutoConnectAfter");
             str = str.Replace("\\n", "\n");
@@ -83,7 +83,7 @@ namespace BelneRel
 
                 // The hidden OK button leaves Cancel as the only button. It is shifted 50 px left
                 // and relabeled OK, but it still closes with DialogResult.Cancel.
-                this.BtCancle.Location = this.ClickOnFUnction(this.BtCancle);
+                this.BtCancle.Location = this.ClickOnFunction(this.BtCancle);
                 this.BtCancle.Text = common.ResourceCulture.GetString("ListBtnOk");
 
             }
@@ -102,34 +102,31 @@ namespace BelneRel
         /// Overloads are chosen by control type: Button shifts left 50, Label right 45, PictureBox
         /// nudges by 1.
         /// </summary>
-        Point ClickOnFUnction(Button bt)
+        Point ClickOnFunction(Button bt)
         {
             Point point = new Point();
             if (bt != null)
             {
-                Point te = bt.Location;
-                point = new Point(te.X - 50, bt.Location.Y);
+                point = new Point(bt.Location.X - 50, bt.Location.Y);
             }
             return point;
         }
 
-        Point ClickOnFUnction(Label lb)
+        Point ClickOnFunction(Label lb)
         {
             Point point = new Point();
             if (lb != null)
             {
-                Point te = lb.Location;
-                point = new Point(te.X + 45, lb.Location.Y);
+                point = new Point(lb.Location.X + 45, lb.Location.Y);
             }
             return point;
         }
-        Point ClickOnFUnctionZH(Label lb)
+        Point ClickOnFunctionZH(Label lb)
         {
             Point point = new Point();
             if (lb != null)
             {
-                Point te = lb.Location;
-                point = new Point(te.X - 10, lb.Location.Y);
+                point = new Point(lb.Location.X - 10, lb.Location.Y);
             }
             return point;
         }
@@ -153,11 +150,11 @@ namespace BelneRel
         {
             // Decrements before displaying, so the ten ticks of the 1000 ms interval show 9 down
             // to 0. The dialog then closes with OK, the same result as pressing OK.
-            i--;
-            String str = common.ResourceCulture.GetString("messAutoConnectBefore") + i + common.ResourceCulture.GetString("messAutoConnectAfter");
+            secondsLeft--;
+            String str = common.ResourceCulture.GetString("messAutoConnectBefore") + secondsLeft + common.ResourceCulture.GetString("messAutoConnectAfter");
             str = str.Replace("\\n", "\n");
             this.LbInfo.Text = str;
-            if (i == 0)
+            if (secondsLeft == 0)
             {
                 this.tenSecondsTimer.Stop();
                 this.DialogResult = DialogResult.OK;
@@ -202,33 +199,31 @@ namespace BelneRel
         {
             // Press moves the icon by (+1,+1) and release moves it by (-1,-1). They only cancel
             // out when each press is matched by one release.
-            this.PbClose.Location = this.ClickOnFUnction(this.PbClose);
+            this.PbClose.Location = this.ClickOnFunction(this.PbClose);
         }
         private void PbClose_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            this.PbClose.Location = this.ClickOffFUnction(this.PbClose);
+            this.PbClose.Location = this.ClickOffFunction(this.PbClose);
         }
 
         //单击向右向下移动执行方法
-        Point ClickOnFUnction(PictureBox pb)
+        Point ClickOnFunction(PictureBox pb)
         {
             Point point = new Point();
             if (pb != null)
             {
-                Point te = pb.Location;
-                point = new Point(te.X + 1, pb.Location.Y + 1);
+                point = new Point(pb.Location.X + 1, pb.Location.Y + 1);
             }
             return point;
         }
 
         //单击释放恢复原位方法
-        Point ClickOffFUnction(PictureBox pb)
+        Point ClickOffFunction(PictureBox pb)
         {
             Point point = new Point();
             if (pb != null)
             {
-                Point te = pb.Location;
-                point = new Point(te.X - 1, pb.Location.Y - 1);
+                point = new Point(pb.Location.X - 1, pb.Location.Y - 1);
             }
             return point;
         }

@@ -122,11 +122,10 @@ namespace BelneRel
             {
 
                 int x, y;
-                Point pt = this.Location;
                 // The window moves by how far the cursor has drifted from its grab point. With the
                 // grab at (10,5) and the cursor now at (14,8), the form shifts by (+4,+3), so the
                 // same point stays under the cursor.
-                x = pt.X + e.X - mPoint.X;
+                x = this.Location.X + e.X - mPoint.X;
                 y = this.Location.Y + e.Y - mPoint.Y;
                 this.Location = new Point(x, y);//重新定位控件
             }
@@ -145,22 +144,22 @@ namespace BelneRel
                 // The certificate is found beside the executing assembly, not relative to the
                 // working directory. This keeps the lookup the same however the process was
                 // started.
-                string certPath = Assembly.GetExecutingAssembly().Location;
+                string exePath = Assembly.GetExecutingAssembly().Location;
                 // Cutting at the last directory separator strips the file name.
-                string soundPath = certPath.Substring(0, certPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-                soundPath += "\\ImportantFiles\\openvpn\\ca.crt";
+                string certPath = exePath.Substring(0, exePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                certPath += "\\ImportantFiles\\openvpn\\ca.crt";
 
-                X509Certificate2 x509 = new X509Certificate2(soundPath);
+                X509Certificate2 x509 = new X509Certificate2(certPath);
 
                 // Dates are built from separate parts without zero padding, so a NotAfter of 7
                 // March 2031 shows as "2031-3-7", not "2031-03-07". Local time is not shown.
                 this.lbexpvalue.Text = x509.NotAfter.Year.ToString()+ "-" + x509.NotAfter.Month.ToString()+"-" + x509.NotAfter.Day.ToString();
                 this.lbNotvabvalue.Text = x509.NotBefore.Year.ToString()+ "-" + x509.NotBefore.Month.ToString() + "-" + x509.NotBefore.Day.ToString();
-                this.lbsernuvalue.Text = x509.SerialNumber.ToString();
-                this.lbsigalvalue.Text = x509.SignatureAlgorithm.Value.ToString();
+                this.lbsernuvalue.Text = x509.SerialNumber;
+                this.lbsigalvalue.Text = x509.SignatureAlgorithm.Value;
                 this.lbsigalvalue.Text = x509.SignatureAlgorithm.FriendlyName.ToString();
                 //获取使用组件
-                string certname = x509.Subject.ToString();
+                string certname = x509.Subject;
                 // Components are split on ", " with the space. A value that itself contains ", "
                 // is cut into pieces, and any piece without "=" throws at the type lookup.
                 string[] list = { ", " };//字符分割类
@@ -170,7 +169,7 @@ namespace BelneRel
                     // Each piece of the split Subject must contain "=". Without one, IndexOf
                     // returns -1, Substring throws, and the catch block stops filling the
                     // remaining labels.
-                    string type = crName[i].ToString().Substring(0, crName[i].IndexOf("="));
+                    string type = crName[i].Substring(0, crName[i].IndexOf("="));
                     if (type.Equals("CN"))
                     {
                         //必写字段
@@ -195,13 +194,13 @@ namespace BelneRel
 
                 }
                 //获取颁发组件名称
-                certname = x509.Issuer.ToString();
+                certname = x509.Issuer;
                 // The Issuer is parsed with the same rules as the Subject above.
                 list[0] = ", ";//字符分割类
                 crName = certname.Split(list, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < crName.Length; i++)
                 {
-                    string type = crName[i].ToString().Substring(0, crName[i].IndexOf("="));
+                    string type = crName[i].Substring(0, crName[i].IndexOf("="));
                     if (type.Equals("CN"))
                     {
                         //必写字段
@@ -246,18 +245,18 @@ namespace BelneRel
 
         #region 创建关闭按钮焦点
 
-        private Point ClickOnFUnction(PictureBox pb)
+        private Point ClickOnFunction(PictureBox pb)
         {
             Point point = new Point();
             if (pb != null)
             {
                 // This moves the picture box back down-right by one pixel. Paired with
-                // ClickOffFUnction, a full press and release returns it to where it started.
+                // ClickOffFunction, a full press and release returns it to where it started.
                 point = new Point(pb.Location.X + 1, pb.Location.Y + 1);
             }
             return point;
         }
-        private Point ClickOffFUnction(PictureBox pb)
+        private Point ClickOffFunction(PictureBox pb)
         {
             Point point = new Point();
             if (pb != null)
@@ -274,12 +273,12 @@ namespace BelneRel
         #region 按钮事件
         private void pbCloseCrt_MouseDown(object sender, MouseEventArgs e)
         {
-              pbCloseCrt.Location = ClickOffFUnction(pbCloseCrt);
+              pbCloseCrt.Location = ClickOffFunction(pbCloseCrt);
         }
 
         private void pbCloseCrt_MouseUp(object sender, MouseEventArgs e)
         {
-            pbCloseCrt.Location = ClickOnFUnction(pbCloseCrt);
+            pbCloseCrt.Location = ClickOnFunction(pbCloseCrt);
         }
         #endregion
 

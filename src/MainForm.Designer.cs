@@ -266,7 +266,7 @@ namespace BelneRel
             this.panelSettingsBack.Name = "panelSettingsBack";
             this.panelSettingsBack.Size = new System.Drawing.Size(79, 25);
             this.panelSettingsBack.TabIndex = 10;
-            this.panelSettingsBack.Click += new System.EventHandler(this.label2_Click);
+            this.panelSettingsBack.Click += new System.EventHandler(this.LbSettings_Click);
             // 
             // Settings
             // 
@@ -281,7 +281,7 @@ namespace BelneRel
             this.Settings.TabIndex = 2;
             this.Settings.Text = "Settings";
             this.Settings.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.Settings.Click += new System.EventHandler(this.label2_Click);
+            this.Settings.Click += new System.EventHandler(this.LbSettings_Click);
             // 
             // PLboxLog
             // 

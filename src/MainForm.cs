@@ -43,8 +43,8 @@ namespace BelneRel
         private int connectButtonState;
         private string witchLink = "1";
         Thread VPNProcess;
-        string bytes1;
-        string bytesSer;
+        string bytesUnit;
+        string bytesPerSecondUnit;
         string temusername = "";
         string tempassword = "";
         bool FormHeight = false;
@@ -177,8 +177,8 @@ namespace BelneRel
             this.LbSSLCipher.Text = ResourceCulture.GetString("InfoSSLCipher");
             this.lbDNS.Text = ResourceCulture.GetString("ConnectionInfolbDNS");
             this.lbRoute.Text = ResourceCulture.GetString("ConnectionInfolbRoute");
-            this.bytes1 = ResourceCulture.GetString("LbSendValueBytes");
-            this.bytesSer = ResourceCulture.GetString("PPutValueBytes/Sec");
+            this.bytesUnit = ResourceCulture.GetString("LbSendValueBytes");
+            this.bytesPerSecondUnit = ResourceCulture.GetString("PPutValueBytes/Sec");
             this.gpStatisticsName.Text = ResourceCulture.GetString("Statistics");
             this.Lbsent.Text = ResourceCulture.GetString("LbsentSend");
             this.LbReceived.Text = ResourceCulture.GetString("LbreceivedReceived");
@@ -202,15 +202,15 @@ namespace BelneRel
             this.Log.Location = new Point(this.Log.Location.X - 3, this.Log.Location.Y);
             this.Settings.Location = new Point(this.Settings.Location.X, this.Settings.Location.Y);
             this.LbAbout.Location = new Point(this.LbAbout.Location.X + 3, this.LbAbout.Location.Y);
-            this.AboutLengthThree.Location = ClickOffFUnction(this.AboutLengthThree);
-            this.AboutLengthFour.Location = ClickOffFUnction(this.AboutLengthFour);
-            this.AboutLengthFive.Location = ClickOffFUnction(this.AboutLengthFive);
-            this.AboutLengthSix.Location = ClickOffFUnction(this.AboutLengthSix);
-            this.AboutLengthSeven.Location = ClickOffFUnction(this.AboutLengthSeven);
-            this.AboutLengthEight.Location = ClickOffFUnction(this.AboutLengthEight);
-            this.AboutLengthNine.Location = ClickOffFUnction(this.AboutLengthNine);
-            this.AboutLengthTen.Location = ClickOffFUnction(this.AboutLengthTen);
-            this.AboutLengtheleven.Location = ClickOffFUnction(this.AboutLengtheleven);
+            this.AboutLengthThree.Location = ClickOffFunction(this.AboutLengthThree);
+            this.AboutLengthFour.Location = ClickOffFunction(this.AboutLengthFour);
+            this.AboutLengthFive.Location = ClickOffFunction(this.AboutLengthFive);
+            this.AboutLengthSix.Location = ClickOffFunction(this.AboutLengthSix);
+            this.AboutLengthSeven.Location = ClickOffFunction(this.AboutLengthSeven);
+            this.AboutLengthEight.Location = ClickOffFunction(this.AboutLengthEight);
+            this.AboutLengthNine.Location = ClickOffFunction(this.AboutLengthNine);
+            this.AboutLengthTen.Location = ClickOffFunction(this.AboutLengthTen);
+            this.AboutLengtheleven.Location = ClickOffFunction(this.AboutLengtheleven);
             //settings界面层控制按钮
             this.PboxSettingsAutomatic.Location = new Point(131, 60);
             this.pBoxSettingsConnect.Location = new Point(131, 33);
@@ -297,13 +297,13 @@ namespace BelneRel
             //如果自动连接的话
             if (setService.IsConnectOnLaunch())
             {
-                string selecitem = setService.GetSelectItem();
+                string selectedItem = setService.GetSelectItem();
                 DataTable tab = serverService.getServers();
                 if (tab != null && tab.Rows.Count > 0)
                 {
                     for (int i = 0; i < tab.Rows.Count; i++)
                     {
-                        if (tab.Rows[i]["PKey"].ToString() == selecitem)
+                        if (tab.Rows[i]["PKey"].ToString() == selectedItem)
                         {
                             ServerEntity entity = serverService.GetServerById(int.Parse(tab.Rows[i]["PKey"].ToString()));
                             cbxVpnNames.SelectedValue = int.Parse(entity.PKey);
@@ -319,14 +319,14 @@ namespace BelneRel
             }
             else
             {
-                string selecitem = setService.GetSelectItem();
+                string selectedItem = setService.GetSelectItem();
                 bool flag = false;
                 DataTable cbxtab = (DataTable)cbxVpnNames.DataSource;
                 if (cbxtab != null && cbxtab.Rows.Count > 0)
                 {
                     for (int i = 0; i < cbxtab.Rows.Count; i++)
                     {                        
-                        if (cbxtab.Rows[i][0].ToString() == selecitem)
+                        if (cbxtab.Rows[i][0].ToString() == selectedItem)
                         {
                             flag = true;
                         }
@@ -334,7 +334,7 @@ namespace BelneRel
                 }
                 if (flag)
                 {
-                    cbxVpnNames.SelectedValue = int.Parse(selecitem);
+                    cbxVpnNames.SelectedValue = int.Parse(selectedItem);
                 }                
                 //将存放在数据库中未删除的状态为连接置为断开
                 DataTable tab = serverService.getServers();
@@ -349,13 +349,11 @@ namespace BelneRel
                 }
             }
             ConnectedEnter();
-            String str = ResourceCulture.GetString("bitmapDisconnected");
         }
         private void SetInfo()
         {
             try
             {
-                String cbstr = cbxVpnNames.SelectedValue.ToString();
                 ServerEntity entity = serverService.GetServerById(int.Parse(cbxVpnNames.SelectedValue.ToString()));
                 tbServerName.Text = entity.Server;
                 tbUserName.Text = entity.UserName;
@@ -519,8 +517,8 @@ namespace BelneRel
             string versionnumber;
             try
             {
-                versionservise versioniteme = new versionservise();
-                versionnumber = versioniteme.getversioninfo();
+                versionservise versionService = new versionservise();
+                versionnumber = versionService.getversioninfo();
                 CopyRightService copyRightService = new CopyRightService();
                 string[] list = copyRightService.GetCopyinfo();
                 this.AboutLengthTwo.Text = ResourceCulture.GetString("versionMsg") + versionnumber;
@@ -532,8 +530,8 @@ namespace BelneRel
                 {
                     for (int i = 0; i < list.Length - 1; i++)
                     {
-                        TreeNode leve1 = new TreeNode(list[i]);
-                        root.Nodes.Add(leve1);
+                        TreeNode level1 = new TreeNode(list[i]);
+                        root.Nodes.Add(level1);
                     }
                 }
             }
@@ -753,8 +751,8 @@ namespace BelneRel
             try
             {
                 cbxVpnNameChange();
-                object oja = cbxVpnNames.SelectedValue;
-                if (this.cbxVpnNames.SelectedValue != null && oja.ToString() != "System.Data.DataRowView")
+                object selectedValue = cbxVpnNames.SelectedValue;
+                if (this.cbxVpnNames.SelectedValue != null && selectedValue.ToString() != "System.Data.DataRowView")
                 {
                     setService.SetSelectItem(cbxVpnNames.SelectedValue.ToString());
                 }
@@ -1059,13 +1057,12 @@ namespace BelneRel
             if (LbFormHeight == false)
             {
                 OuterPanel.Height = 528;
-                int outheigh = OuterPanel.Height;
-                this.Height = outheigh - 1;
+                this.Height = OuterPanel.Height - 1;
                 LbFormHeight = true;
             }
         }
         //对settings界面的处理
-        private void label2_Click(object sender, EventArgs e)
+        private void LbSettings_Click(object sender, EventArgs e)
         {
             lock (witchLinkLock)
             {
@@ -1153,43 +1150,40 @@ namespace BelneRel
             #region 界面的动态处理效果
         private void SaveLog_MouseDown(object sender, MouseEventArgs e)
         {
-            SaveLog.Location = ClickOnFUnction(SaveLog);
+            SaveLog.Location = ClickOnFunction(SaveLog);
         }
 
         private void SaveLog_MouseUp(object sender, MouseEventArgs e)
         {
-            SaveLog.Location = ClickOffFUnction(SaveLog);
+            SaveLog.Location = ClickOffFunction(SaveLog);
         }
 
-        private Point ClickOnFUnction(System.Windows.Forms.PictureBox pb)
+        private Point ClickOnFunction(System.Windows.Forms.PictureBox pb)
         {
             Point temppoint = new Point();
             if (pb != null)
             {
-                Point point = pb.Location;
-                temppoint = new Point(point.X + 1, pb.Location.Y + 1);
+                temppoint = new Point(pb.Location.X + 1, pb.Location.Y + 1);
             }
             return temppoint;
         }
 
-        private Point ClickOffFUnction(System.Windows.Forms.PictureBox pb)
+        private Point ClickOffFunction(System.Windows.Forms.PictureBox pb)
         {
             Point temppoint = new Point();
             if (pb != null)
             {
-                Point point = pb.Location;
-                temppoint = new Point(point.X - 1, pb.Location.Y - 1);
+                temppoint = new Point(pb.Location.X - 1, pb.Location.Y - 1);
             }
             return temppoint;
         }
 
-        private Point ClickOffFUnction(Label lb)//主要用于显示字的时候设置
+        private Point ClickOffFunction(Label lb)//主要用于显示字的时候设置
         {
             Point temppoint = new Point();
             if (lb != null)
             {
-                Point point = lb.Location;
-                temppoint = new Point(point.X + 20, lb.Location.Y);
+                temppoint = new Point(lb.Location.X + 20, lb.Location.Y);
             }
             return temppoint;
         }
@@ -1199,20 +1193,19 @@ namespace BelneRel
             Point temppoint = new Point();
             if (lb != null)
             {
-                Point point = lb.Location;
-                temppoint = new Point(point.X + x, lb.Location.Y - y);
+                temppoint = new Point(lb.Location.X + x, lb.Location.Y - y);
             }
             return temppoint;
         }
 
         private void DeleteLog_MouseDown(object sender, MouseEventArgs e)
         {
-            DeleteLog.Location = ClickOnFUnction(this.DeleteLog);
+            DeleteLog.Location = ClickOnFunction(this.DeleteLog);
         }
 
         private void DeleteLog_MouseUp(object sender, MouseEventArgs e)
         {
-            DeleteLog.Location = ClickOffFUnction(this.DeleteLog);
+            DeleteLog.Location = ClickOffFunction(this.DeleteLog);
         }
 
         /// <summary>
@@ -1220,12 +1213,12 @@ namespace BelneRel
         /// </summary>
         private void pbAddOrList_MouseDown(object sender, MouseEventArgs e)
         {
-            this.pbAddOrList.Location = ClickOnFUnction(pbAddOrList);
+            this.pbAddOrList.Location = ClickOnFunction(pbAddOrList);
         }
 
         private void pbAddOrList_MouseUp(object sender, MouseEventArgs e)
         {
-            this.pbAddOrList.Location = ClickOffFUnction(pbAddOrList);
+            this.pbAddOrList.Location = ClickOffFunction(pbAddOrList);
         }
 
         private void pbvpnDisconnect_MouseDown(object sender, MouseEventArgs e)
@@ -1336,7 +1329,7 @@ namespace BelneRel
 
         protected override void WndProc(ref Message SystemMessage)
         {
-            switch ((int)SystemMessage.Msg)
+            switch (SystemMessage.Msg)
             {
                 case 17:
                     this.isExitApp = true;
@@ -1361,22 +1354,22 @@ namespace BelneRel
        
         private void Pbmin_MouseDown(object sender, MouseEventArgs e)
         {
-            Pbmin.Location = ClickOnFUnction(Pbmin);
+            Pbmin.Location = ClickOnFunction(Pbmin);
         }
 
         private void Pbmin_MouseUp(object sender, MouseEventArgs e)
         {
-            Pbmin.Location = ClickOffFUnction(Pbmin);
+            Pbmin.Location = ClickOffFunction(Pbmin);
         }
 
         private void PbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            PbClose.Location = ClickOnFUnction(PbClose);
+            PbClose.Location = ClickOnFunction(PbClose);
         }
 
         private void PbClose_MouseUp(object sender, MouseEventArgs e)
         {
-            PbClose.Location = ClickOffFUnction(PbClose);
+            PbClose.Location = ClickOffFunction(PbClose);
         }
 
         private void Pbmin_MouseClick(object sender, MouseEventArgs e)
@@ -1551,9 +1544,9 @@ namespace BelneRel
                 if (serverService.getServers().Rows.Count > 0)
                 {
                     ServersListForm form = new ServersListForm(this);
-                    DialogResult SSLVirtualPrivateNetwork = form.ShowDialog();
+                    DialogResult dialogResult = form.ShowDialog();
                     form.Dispose();
-                    if (SSLVirtualPrivateNetwork == DialogResult.OK)
+                    if (dialogResult == DialogResult.OK)
                     {
                         try
                         {
@@ -1595,8 +1588,8 @@ namespace BelneRel
         {
             if (cbxVpnNames.SelectedValue != null)
             {
-                string temtyoe = cbxVpnNames.SelectedValue.ToString();
-                if (!temtyoe.Equals("System.Data.DataRowView"))
+                string selectedValue = cbxVpnNames.SelectedValue.ToString();
+                if (!selectedValue.Equals("System.Data.DataRowView"))
                 {
                     ServerEntity ser = serverService.GetServerById(int.Parse(cbxVpnNames.SelectedValue.ToString()));
                     tbServerName.Text = ser.Server.ToString();
@@ -1649,12 +1642,12 @@ namespace BelneRel
         /// <summary>
         /// 设置dns
         /// </summary>
-        /// <param name="Dnstow"></param>
-        private void setDNSLocation(string Dnstow)
+        /// <param name="dnsTwo"></param>
+        private void setDNSLocation(string dnsTwo)
         {
             try
             {
-                if (string.IsNullOrEmpty(Dnstow))
+                if (string.IsNullOrEmpty(dnsTwo))
                 {
                     this.lbDNStwo.Text = "";
                     this.lbRoute.Location = new System.Drawing.Point(71, 157);
@@ -1876,8 +1869,8 @@ namespace BelneRel
                     {
                         this.Invoke((MethodInvoker)delegate
                         {
-                            this.ReceivedValue.Text = vpn.DownBytes.ToString() + " " + bytes1;
-                            this.LbSendValue.Text = vpn.UpBytes.ToString() + " " + bytes1;
+                            this.ReceivedValue.Text = vpn.DownBytes.ToString() + " " + bytesUnit;
+                            this.LbSendValue.Text = vpn.UpBytes.ToString() + " " + bytesUnit;
                         });
                     }
                     else if (state == 10)//如果vpn没有正常的运行，或者连接后断开了就运行下面的方法
@@ -1919,13 +1912,13 @@ namespace BelneRel
             {
                 long timenumber = 0;
                 long second = 0;//记录连接时间的秒数 
-                long miniute = 0; //记录分钟数
+                long minute = 0; //记录分钟数
                 long hour = 0; //记录小时数
                 string totaltimenumber = "";
                 while (stopThreadSignal == 0)
                 {
                     second = timenumber % 60;
-                    miniute = (timenumber / 60) % 60;
+                    minute = (timenumber / 60) % 60;
                     hour = ((timenumber / 60) / 60);
                     if (hour >= 10)
                     {
@@ -1935,13 +1928,13 @@ namespace BelneRel
                     {
                         totaltimenumber = "0" + hour.ToString();
                     }
-                    if (miniute >= 10)
+                    if (minute >= 10)
                     {
-                        totaltimenumber += ":" + miniute.ToString();
+                        totaltimenumber += ":" + minute.ToString();
                     }
                     else
                     {
-                        totaltimenumber += ":0" + miniute.ToString();
+                        totaltimenumber += ":0" + minute.ToString();
                     }
                     if (second >= 10)
                     {
@@ -2382,13 +2375,13 @@ namespace BelneRel
             DebugService debug = new DebugService();
             try
             {
-                int coutingtime = 0;
+                int countingTime = 0;
                 int tabindex = 0;
                 while (stopConnectingTime == 0)
                 {
                     if (startConnectingTime == 1)
                     {
-                        coutingtime += 1;
+                        countingTime += 1;
                     }
                     Thread.Sleep(1000);
                     tabindex += 1;
@@ -2413,7 +2406,7 @@ namespace BelneRel
                         }
                     });
 
-                    if (coutingtime >= 30)
+                    if (countingTime >= 30)
                     {//连接超时
                         this.Invoke((MethodInvoker)delegate
                         {
@@ -2433,8 +2426,8 @@ namespace BelneRel
                                 connectThread.Abort();
                             }
                             this.setConnectTabState(0);
-                            MethodInvoker invok = new MethodInvoker(this.DispMessageUnReach);
-                            this.BeginInvoke(invok);
+                            MethodInvoker invoker = new MethodInvoker(this.DispMessageUnReach);
+                            this.BeginInvoke(invoker);
                         });
                         return;
                     }
@@ -2473,8 +2466,8 @@ namespace BelneRel
                 vpn.killopenvpn();
                 this.Invoke((MethodInvoker)delegate
                 {
-                    this.ReceivedValue.Text = "0 " + bytes1;
-                    this.LbSendValue.Text = "0 " + bytes1;
+                    this.ReceivedValue.Text = "0 " + bytesUnit;
+                    this.LbSendValue.Text = "0 " + bytesUnit;
                 });
                 if ((int)this.Invoke(new Func<int>(() => this.cbxVpnNames.SelectedIndex)) == -1)
                 {
@@ -2514,9 +2507,9 @@ namespace BelneRel
                         if (string.IsNullOrEmpty(this.tbUserName.Text) || string.IsNullOrEmpty(this.LbPassword.Text))
                         {
                             ServerEntity entity = serverService.GetServerById(int.Parse(cbxVpnNames.SelectedValue.ToString()));
-                            UserPasswordForm userandpasswordform = new UserPasswordForm(entity);
-                            userandpasswordform.ShowDialog(this);
-                            userandpasswordform.Dispose();
+                            UserPasswordForm userPasswordForm = new UserPasswordForm(entity);
+                            userPasswordForm.ShowDialog(this);
+                            userPasswordForm.Dispose();
                             if (string.IsNullOrEmpty(entity.UserName) || string.IsNullOrEmpty(entity.Password))
                             {
                                 this.setConnectTabState(0);
@@ -2539,8 +2532,8 @@ namespace BelneRel
                             tempassword = LbPassword.Text;
                         }
                         debug.WriteInfo("========== after judge username and password\r\n");
-                        PinForm pinpassword = new PinForm();
-                        if (pinpassword.ShowDialog(this) != DialogResult.OK)
+                        PinForm pinForm = new PinForm();
+                        if (pinForm.ShowDialog(this) != DialogResult.OK)
                         {
                             this.setConnectTabState(0);
                             this.BelneRel.Visible = false;
@@ -2550,7 +2543,7 @@ namespace BelneRel
                         }
                         else
                         {
-                            pin = pinpassword.Pin;
+                            pin = pinForm.Pin;
                         }
                     }
                     else
@@ -2680,9 +2673,9 @@ namespace BelneRel
                 }
                 stopThreadSignal = 0;//设置stopThreadSignal值为0，防止点击断开之后界面不刷新
                 debug.WriteInfo("========== before serverService.Edit(entity);\r\n");
-                ServerEntity tementity = serverService.GetServerById(int.Parse((string)this.Invoke(new Func<string>(() => cbxVpnNames.SelectedValue.ToString()))));
-                tementity.State = "1";
-                serverService.Edit(tementity);
+                ServerEntity selectedServer = serverService.GetServerById(int.Parse((string)this.Invoke(new Func<string>(() => cbxVpnNames.SelectedValue.ToString()))));
+                selectedServer.State = "1";
+                serverService.Edit(selectedServer);
                 debug.WriteInfo("========== before ReturnConectionTimeTotal thread \r\n");
                 Control.CheckForIllegalCrossThreadCalls = false;
                 timeThread = new Thread(this.ReturnConectionTimeTotal, 1024);

@@ -138,35 +138,33 @@ namespace BelneRel
         /// </summary>
         /// <param name="pb"></param>
         /// <returns></returns>
-        private Point ClickOnFUnction(PictureBox pb)
+        private Point ClickOnFunction(PictureBox pb)
         {
             Point p = new Point();
             if (pb != null)
             {
-                Point fP = pb.Location;
-                p = new Point(fP.X + 1, pb.Location.Y + 1);
+                p = new Point(pb.Location.X + 1, pb.Location.Y + 1);
             }
             return p;
         }
-        private Point ClickOffFUnction(PictureBox pb)
+        private Point ClickOffFunction(PictureBox pb)
         {
             Point p = new Point();
             if (pb != null)
             {
-                Point fP = pb.Location;
-                p = new Point(fP.X - 1, pb.Location.Y - 1);
+                p = new Point(pb.Location.X - 1, pb.Location.Y - 1);
             }
             return p;
         }
 
         private void pbclose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbclose.Location = ClickOnFUnction(pbclose);
+            pbclose.Location = ClickOnFunction(pbclose);
         }
 
         private void pbclose_MouseUp(object sender, MouseEventArgs e)
         {
-            pbclose.Location = ClickOffFUnction(pbclose);
+            pbclose.Location = ClickOffFunction(pbclose);
         }
 
         private void btcancel_Click(object sender, EventArgs e)

@@ -151,23 +151,21 @@ namespace BelneRel
         /// </summary>
         /// <param name="pb"></param>
         /// <returns></returns>
-        private Point ClickOnFUnction(PictureBox pb)
+        private Point ClickOnFunction(PictureBox pb)
         {
             Point p = new Point();
             if (pb != null)
             {
-                Point fP = pb.Location;
-                p = new Point(fP.X + 1, pb.Location.Y + 1);
+                p = new Point(pb.Location.X + 1, pb.Location.Y + 1);
             }
             return p;
         }
-        private Point ClickOffFUnction(PictureBox pb)
+        private Point ClickOffFunction(PictureBox pb)
         {
             Point p = new Point();
             if (pb != null)
             {
-                Point fP = pb.Location;
-                p = new Point(fP.X - 1, pb.Location.Y - 1);
+                p = new Point(pb.Location.X - 1, pb.Location.Y - 1);
             }
             return p;
         }
@@ -182,12 +180,12 @@ namespace BelneRel
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.Location = ClickOnFUnction(pbClose);
+            pbClose.Location = ClickOnFunction(pbClose);
         }
 
         private void pbClose_MouseUp(object sender, MouseEventArgs e)
         {
-            pbClose.Location = ClickOffFUnction(pbClose);
+            pbClose.Location = ClickOffFunction(pbClose);
         }
 
         private void panelTitle_MouseDown(object sender, MouseEventArgs e)
