@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -97,7 +98,7 @@ namespace BelneRel.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (form.Modal && form.Visible && !seen.Contains(form) && queue.Count > 0)
                     {
@@ -116,11 +117,6 @@ namespace BelneRel.Tests
             finally { timer.Stop(); timer.Dispose(); }
             if (error != null) throw new Exception("dialog handler failed", error);
             Assert.Empty(queue);
-        }
-
-        static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form form in forms) yield return form;
         }
     }
 }
