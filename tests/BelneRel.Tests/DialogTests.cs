@@ -87,9 +87,16 @@ namespace BelneRel.Tests
                     pin =>
                     {
                         Press(pin, "btnOK");
-                        Assert.True(pin.Visible);
-                        Ui.Field<TextBox>(pin, "tbPIN").Text = "1234";
-                        Press(pin, "btnOK");
+                        // the PIN comes with a later message of the dialog's loop, as a user's would
+                        Timer later = new Timer { Interval = 100 };
+                        later.Tick += (s, e) =>
+                        {
+                            later.Dispose();
+                            Assert.True(pin.Visible);
+                            Ui.Field<TextBox>(pin, "tbPIN").Text = "1234";
+                            Press(pin, "btnOK");
+                        };
+                        later.Start();
                     },
                     warning =>
                     {
